@@ -103,7 +103,7 @@ namespace VideoRotatorAndFlipper
         public RotationMode CurrentRotationMode = RotationMode.RotNone;
         public FlipMode CurrentFlipMode = FlipMode.FlipNone;
 
-        public FFMpegConverter FFMpegConverter = null;
+        public FFMpegConverter FFMpegConverter = new FFMpegConverter();
         public string errstr = "";
 
         public string LastFFMpegOutput = "";
@@ -992,7 +992,7 @@ namespace VideoRotatorAndFlipper
 
             VideoRotatorAndFlipper.Properties.Settings.Default.PreventSleep = preventSleepBecauseOfPowerSettingsToolStripMenuItem.Checked;
 
-            VideoRotatorAndFlipper.Properties.Settings.Default.Save();
+            SavePositionSize();
         }
 
         private void tsiFacebook_Click(System.Object sender, System.EventArgs e)
@@ -1023,9 +1023,9 @@ namespace VideoRotatorAndFlipper
         private void btnRotation_Click(System.Object sender, System.EventArgs e)
         {
             // The reminder about the toolbar button appears at most once per session, and not at
-            // all once "do not show again" is ticked. The first call of any kind shows it,
-            // including the calls that only sync the buttons.
-            if (VideoRotatorAndFlipper.Properties.Settings.Default.MsgPressRotateButton && ShowMsgPressRotateButton)
+            // all once "do not show again" is ticked. The first click shows it; the calls that
+            // only sync the buttons pass no event arguments and show nothing.
+            if (e != null && VideoRotatorAndFlipper.Properties.Settings.Default.MsgPressRotateButton && ShowMsgPressRotateButton)
             {
                 frmMsgCheckBox frmMsgCheckBox = new frmMsgCheckBox(frmMsgCheckBox.MsgModeEnum.RotateMsg, TranslateHelper.Translate("Warning : To complete the Video Rotation or Flip you have to press also on the 'ROTATE' button of the Toolbar !"));
 
@@ -1033,9 +1033,9 @@ namespace VideoRotatorAndFlipper
 
                 VideoRotatorAndFlipper.Properties.Settings.Default.MsgPressRotateButton = !frmMsgCheckBox.chkDoNotShowAgain.Checked;
                 VideoRotatorAndFlipper.Properties.Settings.Default.Save();
-            }
 
-            ShowMsgPressRotateButton = false;
+                ShowMsgPressRotateButton = false;
+            }
 
             ToolStripButton tsb = (ToolStripButton)sender;
 
@@ -1462,6 +1462,11 @@ namespace VideoRotatorAndFlipper
             }
 
             Environment.Exit(0);
+        }
+
+        private void ResizeControls()
+        {
+            frmMain_Resize(null, null);
         }
 
         private void frmMain_Resize(object sender, System.EventArgs e)

@@ -1,0 +1,7 @@
+namespace VideoRotatorAndFlipper
+{
+    public static class SleepPreventer
+    {
+        public static void PreventSleep() { }
+    }
+}

@@ -1,0 +1,10 @@
+namespace VideoRotatorAndFlipper
+{
+    public static class TranslateHelper
+    {
+        public static string Translate(string text)
+        {
+            return text;
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace VideoRotatorAndFlipper
+{
+    public static class UpdateHelper
+    {
+        public static void InitializeCheckVersionWeek() { }
+    }
+}

@@ -1,0 +1,6 @@
+namespace VideoRotatorAndFlipper
+{
+    public partial class frmAdeia : CustomForm
+    {
+    }
+}

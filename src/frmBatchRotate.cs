@@ -1,0 +1,7 @@
+namespace VideoRotatorAndFlipper
+{
+    public partial class frmBatchRotate : CustomForm
+    {
+        public static frmBatchRotate Instance = null;
+    }
+}

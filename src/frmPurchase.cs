@@ -1,0 +1,7 @@
+namespace VideoRotatorAndFlipper
+{
+    public static class frmPurchase
+    {
+        public static bool RenMove = true;
+    }
+}
