@@ -2644,11 +2644,11 @@ namespace VideoRotatorAndFlipper
             // 32-bit one. SetupOnLoad has already turned 0 into 1 or 2.
             if (VideoRotatorAndFlipper.Properties.Settings.Default.FFMPEG64Bit == 1)
             {
-                psFFMpeg.StartInfo.FileName = "ffmpeg64 ";
+                psFFMpeg.StartInfo.FileName = "ffmpeg64";
             }
             else
             {
-                psFFMpeg.StartInfo.FileName = "ffmpeg32 ";
+                psFFMpeg.StartInfo.FileName = "ffmpeg32";
             }
 
             psFFMpeg.StartInfo.CreateNoWindow = true;
@@ -2710,10 +2710,11 @@ namespace VideoRotatorAndFlipper
 
                     // beforeCompletedSecs is the count reached when this ffmpeg run started. Each
                     // later pass therefore adds to the earlier total: 834 followed by a pass now
-                    // at 100 reports 934.
+                    // at 100 reports 934. The bars count milliseconds, so 100 times the tenths
+                    // is reported.
                     CompletedSecs = beforeCompletedSecs + totalCentisecs;
 
-                    bwConvert.ReportProgress(0, CompletedSecs);
+                    bwConvert.ReportProgress(0, CompletedSecs * 100);
                 }
                 catch
                 {
