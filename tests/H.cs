@@ -107,7 +107,10 @@ namespace VideoRotatorAndFlipper.Tests
                     continue;
                 }
 
+                // A dialog object shown again (the Open dialog is) counts as new once it closed.
                 Seen.Add(f);
+                f.FormClosed += (s, a) => Seen.Remove(f);
+                f.VisibleChanged += (s, a) => { if (!f.Visible) Seen.Remove(f); };
 
                 FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                 Shown.Add(text != null ? (string)text.GetValue(f) : f.GetType().Name + ": " + f.Text);
