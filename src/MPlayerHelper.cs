@@ -165,7 +165,9 @@ namespace VideoRotatorAndFlipper
         /// <summary>Forgets the ended mplayer and shows the start again.</summary>
         private void EndPlayer()
         {
-            psMPlayer.WaitForExit();
+            // A time limit, as WaitForExit() would also wait for the end of the output, which a
+            // child process still holding it could keep open.
+            psMPlayer.WaitForExit(2000);
             psMPlayer.Dispose();
             psMPlayer = null;
 
