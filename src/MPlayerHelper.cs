@@ -117,7 +117,6 @@ namespace VideoRotatorAndFlipper
             psMPlayer.StartInfo.RedirectStandardOutput = true;
             psMPlayer.StartInfo.RedirectStandardError = true;
             psMPlayer.OutputDataReceived += psMPlayer_OutputDataReceived;
-            psMPlayer.ErrorDataReceived += (s, ev) => { };
             psMPlayer.Start();
             psMPlayer.BeginOutputReadLine();
             psMPlayer.BeginErrorReadLine();
