@@ -1567,6 +1567,8 @@ namespace VideoRotatorAndFlipper
             // WaitForExit returns when ffmpeg ends on its own or is killed by tsbStopJoin_Click.
             // This worker never reads CancellationPending.
             psFFMpeg.WaitForExit();
+            // ffmpeg's last time= can stop short of the length, so a run that succeeded fills the bar.
+            if (psFFMpeg.ExitCode == 0 && frmProgress.Instance != null) bwConvert.ReportProgress(0, frmProgress.Instance.progressBar1.Maximum);
             psFFMpeg.Close();
             psFFMpeg.Dispose();
             // The process is disposed and the field cleared after every run. CreateFFMpegProcess
