@@ -1313,7 +1313,7 @@ namespace VideoRotatorAndFlipper
 
         private void tsbTime_Click(System.Object sender, System.EventArgs e)
         {
-            frmVideoTime frmVideoTime = new frmVideoTime(Filepath, StartTime, EndTime, DurationMsecs);
+            frmVideoTime frmVideoTime = new frmVideoTime(Filepath, StartTime, EndTime, ((FFMPEGInfo)dt.Rows[CurrentVideoRowIndex]["info"]).DurationMsecs);
 
             if (frmVideoTime.ShowDialog() == DialogResult.OK)
             {

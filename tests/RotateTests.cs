@@ -118,7 +118,7 @@ namespace VideoRotatorAndFlipper.Tests
             H.Call(f, "tsbConvert_Click", null, null);
 
             H.True(H.Shown.Last().StartsWith("frmError"), "frmError shown: " + string.Join("|", H.Shown));
-            H.True(details.Contains("moov atom not found") || details.Contains("Invalid data"), "ffmpeg's message: " + details);
+            H.True(details.Contains("short.mp4: Invalid data found when processing input"), "ffmpeg's message: " + details);
         }
 
         [Test]
