@@ -1945,7 +1945,7 @@ namespace VideoRotatorAndFlipper
                                 // with "_original" appended. DoEvents keeps the form responsive
                                 // while waiting for it.
                                 Process p2 = new Process();
-                                p2.StartInfo.FileName = "\"" + System.IO.Path.Combine(Application.StartupPath, "exiftool.exe\"");
+                                p2.StartInfo.FileName = System.IO.Path.Combine(Application.StartupPath, "exiftool.exe");
                                 p2.StartInfo.Arguments = "-tagsfromfile \"" + jargs.InputVideoFiles[0] + "\" -exif \"" + FirstOutputFile + "\"";
                                 p2.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
                                 p2.StartInfo.UseShellExecute = true;
@@ -2338,7 +2338,7 @@ namespace VideoRotatorAndFlipper
                                 if (VideoRotatorAndFlipper.Properties.Settings.Default.CopyEXIF)
                                 {
                                     Process p2 = new Process();
-                                    p2.StartInfo.FileName = "\"" + System.IO.Path.Combine(Application.StartupPath, "exiftool.exe\"");
+                                    p2.StartInfo.FileName = System.IO.Path.Combine(Application.StartupPath, "exiftool.exe");
                                     p2.StartInfo.Arguments = "-tagsfromfile \"" + jargs.InputVideoFiles[0] + "\" -exif \"" + FirstOutputFile + "\"";
                                     p2.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
                                     p2.StartInfo.UseShellExecute = true;
@@ -2747,6 +2747,7 @@ namespace VideoRotatorAndFlipper
             ToolStripMenuItem tsi2 = (ToolStripMenuItem)sender;
 
             tsi2.Checked = true;
+            Properties.Settings.Default.WhenFinishedIndex = whenFinishedToolStripMenuItem.DropDownItems.IndexOf(tsi2);
         }
 
         private void optionsToolStripMenuItem_Click(System.Object sender, System.EventArgs e)
