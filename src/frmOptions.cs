@@ -67,6 +67,13 @@ namespace VideoRotatorAndFlipper
 
         private void btnOK_Click(object sender, EventArgs e)
         {
+            // ffmpeg's two-pass encoding aims at a bitrate: without one, libx264 refuses the passes.
+            if (chkTwoPass.Checked && cmbVideoBitrate.Text.Trim() == string.Empty)
+            {
+                Module.ShowMessage("Please set a Video Bitrate for Two-Pass Encoding !");
+                return;
+            }
+
             Properties.Settings s = Properties.Settings.Default;
 
             s.OFVideoBitrate = cmbVideoBitrate.Text.Trim();

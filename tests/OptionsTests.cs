@@ -1,0 +1,188 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+
+namespace VideoRotatorAndFlipper.Tests
+{
+    public static class OptionsTests
+    {
+        static string LogFile = Environment.GetEnvironmentVariable("STUB_CALLS_LOG") ?? "/tmp/videorotatorandflipper-stub-calls.log";
+
+        static string Log()
+        {
+            return File.Exists(LogFile) ? File.ReadAllText(LogFile) : "";
+        }
+
+        /// <summary>Starts the main window with the clip loaded and rotates it to MP4; gives the output.</summary>
+        static string Rotate(string clip)
+        {
+            File.Delete(LogFile);
+            frmMain f = H.Main ?? H.StartMain();
+            H.Call(f, "AddFile", clip);
+            string output = Path.Combine(H.Folder, Path.GetFileNameWithoutExtension(clip) + "_rotated.mp4");
+            File.Delete(output);
+            H.Answer<frmOutputFormat>(o => H.Call(o, "btnOK_Click", null, EventArgs.Empty));
+            f.tsbConvert_Click(null, EventArgs.Empty);
+            H.True(File.Exists(output), "output made");
+            return output;
+        }
+
+        static string Probe(string file, string entries)
+        {
+            return H.Run("ffprobe", "-v error -show_entries " + entries + " -of csv=p=0 \"" + file + "\"").Trim();
+        }
+
+        static double MaxVolume(string file)
+        {
+            string o = H.Run("ffmpeg", "-hide_banner -i \"" + file + "\" -vn -af volumedetect -f null -");
+            int i = o.IndexOf("max_volume:") + 11;
+            return double.Parse(o.Substring(i, o.IndexOf(" dB", i) - i).Trim(), System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        static void Click(frmMain f, string item)
+        {
+            H.Get<ToolStripMenuItem>(f, item + "ToolStripMenuItem").Checked = !H.Get<ToolStripMenuItem>(f, item + "ToolStripMenuItem").Checked;
+            H.Call(f, item + "ToolStripMenuItem_Click", null, EventArgs.Empty);
+        }
+
+        [Test]
+        public static void OptionsOkSetsTheOutputAndCancelChangesNothing()
+        {
+            frmMain f = H.StartMain();
+            H.Answer<frmOptions>(o => { o.cmbVideoSize.Text = "160x120"; o.cmbFrameRate.Text = "5"; o.chkMute.Checked = true; H.Call(o, "btnOK_Click", null, EventArgs.Empty); });
+            H.Call(f, "optionsToolStripMenuItem_Click", null, EventArgs.Empty);
+
+            string output = Rotate(H.Clip("opt.mp4", 2, 320, 240));
+            H.Equal("160,120,5/1", Probe(output, "stream=width,height,r_frame_rate -select_streams v"), "size and frame rate");
+            H.Equal("", Probe(output, "stream=index -select_streams a"), "no audio");
+
+            string shown = null;
+            H.Answer<frmOptions>(o => { shown = o.cmbVideoSize.Text + o.chkMute.Checked; o.cmbVideoSize.Text = "640x480"; o.chkMute.Checked = false; o.chkTwoPass.Checked = true; o.DialogResult = DialogResult.Cancel; });
+            H.Call(f, "optionsToolStripMenuItem_Click", null, EventArgs.Empty);
+            H.Equal("160x120True", shown, "dialog shows the saved options");
+            H.Equal("160x120|5|True|False", Properties.Settings.Default.OFVideoSize + "|" + Properties.Settings.Default.OFFrameRate + "|" + Properties.Settings.Default.OFMute + "|" + Properties.Settings.Default.OFTwoPass, "after Cancel");
+        }
+
+        [Test]
+        public static void EachOptionGivesItsFfmpegArguments()
+        {
+            string clip = H.Clip("opt.mp4", 2, 320, 240);
+            JoinArgsHelper jh = new JoinArgsHelper();
+            JoinArgs a = jh.GetJoinArgs(clip, ".mp4", "-c:v libx264 -x1", "-an -f null", "", "500k", "5", "160x120", "4:3", false, true, "96k", "22050", "1", "2", true, false, false,
+                frmMain.RotationMode.RotRight90, frmMain.FlipMode.FlipNone, false, "", "");
+            foreach (string part in new string[] { "-vf yadif,transpose=1 ", "-c:v libx264 -x1 ", "-b:v 500k -r 5 -s 160x120 -aspect 4:3 ", "-b:a 96k -ar 22050 -ac 1 -af volume=2 ", "-map_metadata -1 " })
+            {
+                H.True(a.Args.Contains(part), "missing " + part + " in " + a.Args);
+            }
+            H.True(a.NormalizeArgs1.Contains("volumedetect") && a.NormalizeArgs2.Contains("volume=[GAIN]dB"), "normalize runs");
+
+            a = jh.GetJoinArgs(clip, ".mp4", "", "", "", "", "", "", "", false, false, "96k", "22050", "1", "2", true, true, true,
+                frmMain.RotationMode.RotNone, frmMain.FlipMode.FlipNone, false, "", "");
+            H.Equal("-y -i \"" + clip + "\"  -an -map_metadata 0 ", a.Args, "mute drops the audio options; empty values add none");
+            H.Equal("", a.NormalizeArgs1, "no normalize when muted");
+        }
+
+        [Test]
+        public static void TwoPassGivesAPlayableFileAndTheSuccessMessage()
+        {
+            frmOptions o = new frmOptions();
+            o.chkTwoPass.Checked = true;
+            H.Call(o, "btnOK_Click", null, EventArgs.Empty);
+            H.True(H.Shown.Contains("Please set a Video Bitrate for Two-Pass Encoding !") && !Properties.Settings.Default.OFTwoPass, "two-pass asks for a bitrate");
+            o.cmbVideoBitrate.Text = "300k";
+            H.Call(o, "btnOK_Click", null, EventArgs.Empty);
+            string output = Rotate(H.Clip("opt.mp4", 2, 320, 240));
+            H.True(Math.Abs(H.Probe(output)[2] - 2000) < 300, "length of the two-pass output");
+            H.True(H.Shown.Contains("Operation completed successfully !"), "success message");
+        }
+
+        [Test]
+        public static void NormalizeRaisesTheQuietClipsPeak()
+        {
+            string quiet = Path.Combine(H.Folder, "quiet.mp4");
+            H.Run("ffmpeg", "-y -i \"" + H.Clip("opt.mp4", 2, 320, 240) + "\" -c:v copy -af volume=-20dB -c:a aac \"" + quiet + "\"");
+            Properties.Settings.Default.OFAudioNormalize = true;
+            string output = Rotate(quiet);
+            H.True(MaxVolume(output) > MaxVolume(quiet) + 10, "peak raised");
+
+            string measured = H.Run("ffmpeg", "-hide_banner -i \"" + quiet + "\" -af volumedetect -f null -");
+            H.Equal("-af volume=" + (-MaxVolume(quiet)).ToString("0.0", System.Globalization.CultureInfo.InvariantCulture) + "dB", JoinArgsHelper.GetNormalizeArgs("-af volume=[GAIN]dB", measured), "gain of the measured peak");
+            H.Equal("", JoinArgsHelper.GetNormalizeArgs("[GAIN]", "max_volume: -0.2 dB"), "peak already at full scale");
+            H.Equal("", JoinArgsHelper.GetNormalizeArgs("[GAIN]", "no audio"), "nothing measured");
+        }
+
+        [Test]
+        public static void The32BitChoiceRunsFfmpeg32()
+        {
+            frmMain f = H.StartMain();
+            H.Call(f, "useFFMPEG32bitToolStripMenuItem_Click", null, EventArgs.Empty);
+            Rotate(H.Clip("opt.mp4", 2, 320, 240));
+            H.True(Log().Contains("ffmpeg32 "), "ffmpeg32 ran");
+
+            H.Call(f, "useFFMPEG64bitToolStripMenuItem_Click", null, EventArgs.Empty);
+            f.CreateFFMpegProcess();
+            H.Equal("ffmpeg64", f.psFFMpeg.StartInfo.FileName, "64-bit choice");
+        }
+
+        [Test]
+        public static void CopyExifRunsExiftoolOnTheOutputAndKeepsNoOriginal()
+        {
+            string clip = H.Clip("opt.mp4", 2, 320, 240);
+            Click(H.StartMain(), "copyEXIFInformationFromSourceVideo");
+            string output = Rotate(clip);
+            H.True(Log().Contains("exiftool.exe -tagsfromfile " + clip + " -exif " + output), "exiftool on the output: " + Log());
+            H.False(File.Exists(output + "_original"), "no _original left");
+        }
+
+        [Test]
+        public static void KeepDatesGiveTheOutputTheInputsDate()
+        {
+            string clip = H.Clip("opt.mp4", 2, 320, 240);
+            File.SetLastWriteTimeUtc(clip, new DateTime(2001, 2, 3, 4, 5, 6, DateTimeKind.Utc));
+            frmMain f = H.StartMain();
+            Click(f, "keepCreationDateFromSourceVideo");
+            Click(f, "keepLastModificationDateFromSourceVideo");
+            H.Equal(new DateTime(2001, 2, 3, 4, 5, 6, DateTimeKind.Utc), File.GetLastWriteTimeUtc(Rotate(clip)), "output date");
+        }
+
+        [Test]
+        public static void SuccessMessageOffShowsNone()
+        {
+            H.Get<ToolStripMenuItem>(H.StartMain(), "showMessageOnSucessToolStripMenuItem").Checked = false;
+            Rotate(H.Clip("opt.mp4", 2, 320, 240));
+            H.False(H.Shown.Contains("Operation completed successfully !"), "no success message");
+        }
+
+        [Test]
+        public static void WhenFinishedExploreSelectsTheOutput()
+        {
+            frmMain f = H.StartMain();
+            H.Call(f, "tiWhenFinished_Click", H.Get<ToolStripMenuItem>(f, "whenFinishedToolStripMenuItem").DropDownItems[7], EventArgs.Empty);
+            string output = Rotate(H.Clip("opt.mp4", 2, 320, 240));
+            H.WaitUntil(() => Log().Contains("explorer /e, /select, " + output), 5000, "explorer with the output selected");
+        }
+
+        [Test]
+        public static void WhenFinishedEntriesCallTheirCommandsAndTheChoiceIsKept()
+        {
+            string[] calls = { "shutdown.exe /s /t 0", "rundll32.exe powrprof.dll,SetSuspendState 0,1,0", "shutdown.exe /h", "shutdown.exe /l", "rundll32.exe user32.dll,LockWorkStation", "shutdown.exe /r /t 0" };
+            frmMain f = H.StartMain();
+            ToolStripItemCollection items = H.Get<ToolStripMenuItem>(f, "whenFinishedToolStripMenuItem").DropDownItems;
+            for (int i = 0; i < calls.Length; i++)
+            {
+                File.Delete(LogFile);
+                H.Call(f, "tiWhenFinished_Click", items[i], EventArgs.Empty);
+                H.Call(f, "ProcessWhenFinished");
+                H.WaitUntil(() => Log() == calls[i] + "\n", 5000, calls[i]);
+            }
+
+            H.Call(f, "tiWhenFinished_Click", items[4], EventArgs.Empty);
+            H.Equal(4, Properties.Settings.Default.WhenFinishedIndex, "index saved");
+            H.Call(f, "frmMain_FormClosing", null, new FormClosingEventArgs(CloseReason.UserClosing, false));
+            H.Teardown();
+            Properties.Settings.Default.Reload();
+            f = H.StartMain();
+            H.True(((ToolStripMenuItem)H.Get<ToolStripMenuItem>(f, "whenFinishedToolStripMenuItem").DropDownItems[4]).Checked, "checked after restart");
+        }
+    }
+}
