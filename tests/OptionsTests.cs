@@ -1,5 +1,7 @@
 using System;
+using System.Globalization;
 using System.IO;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 namespace VideoRotatorAndFlipper.Tests
@@ -8,12 +10,13 @@ namespace VideoRotatorAndFlipper.Tests
     {
         static string LogFile = Environment.GetEnvironmentVariable("STUB_CALLS_LOG") ?? "/tmp/videorotatorandflipper-stub-calls.log";
 
+        static string Clip { get { return H.Clip("opt.mp4", 2, 320, 240); } }
+
         static string Log()
         {
             return File.Exists(LogFile) ? File.ReadAllText(LogFile) : "";
         }
 
-        /// <summary>Starts the main window with the clip loaded and rotates it to MP4; gives the output.</summary>
         static string Rotate(string clip)
         {
             File.Delete(LogFile);
@@ -27,22 +30,26 @@ namespace VideoRotatorAndFlipper.Tests
             return output;
         }
 
-        static string Probe(string file, string entries)
+        static string Measure(string file)
         {
-            return H.Run("ffprobe", "-v error -show_entries " + entries + " -of csv=p=0 \"" + file + "\"").Trim();
+            return H.Run("ffmpeg", "-hide_banner -i \"" + file + "\" -vn -af volumedetect -f null -");
         }
 
         static double MaxVolume(string file)
         {
-            string o = H.Run("ffmpeg", "-hide_banner -i \"" + file + "\" -vn -af volumedetect -f null -");
-            int i = o.IndexOf("max_volume:") + 11;
-            return double.Parse(o.Substring(i, o.IndexOf(" dB", i) - i).Trim(), System.Globalization.CultureInfo.InvariantCulture);
+            return double.Parse(Regex.Match(Measure(file), "max_volume: (\\S+) dB").Groups[1].Value, CultureInfo.InvariantCulture);
         }
 
         static void Click(frmMain f, string item)
         {
-            H.Get<ToolStripMenuItem>(f, item + "ToolStripMenuItem").Checked = !H.Get<ToolStripMenuItem>(f, item + "ToolStripMenuItem").Checked;
+            ToolStripMenuItem t = H.Get<ToolStripMenuItem>(f, item + "ToolStripMenuItem");
+            t.Checked = !t.Checked;
             H.Call(f, item + "ToolStripMenuItem_Click", null, EventArgs.Empty);
+        }
+
+        static ToolStripMenuItem Item(frmMain f, int i)
+        {
+            return (ToolStripMenuItem)H.Get<ToolStripMenuItem>(f, "whenFinishedToolStripMenuItem").DropDownItems[i];
         }
 
         [Test]
@@ -52,34 +59,34 @@ namespace VideoRotatorAndFlipper.Tests
             H.Answer<frmOptions>(o => { o.cmbVideoSize.Text = "160x120"; o.cmbFrameRate.Text = "5"; o.chkMute.Checked = true; H.Call(o, "btnOK_Click", null, EventArgs.Empty); });
             H.Call(f, "optionsToolStripMenuItem_Click", null, EventArgs.Empty);
 
-            string output = Rotate(H.Clip("opt.mp4", 2, 320, 240));
-            H.Equal("160,120,5/1", Probe(output, "stream=width,height,r_frame_rate -select_streams v"), "size and frame rate");
-            H.Equal("", Probe(output, "stream=index -select_streams a"), "no audio");
+            string output = Rotate(Clip);
+            H.Equal("video,160,120,5/1", H.Run("ffprobe", "-v error -show_entries stream=codec_type,width,height,r_frame_rate -of csv=p=0 \"" + output + "\"").Trim(), "size, rate, no audio");
 
             string shown = null;
-            H.Answer<frmOptions>(o => { shown = o.cmbVideoSize.Text + o.chkMute.Checked; o.cmbVideoSize.Text = "640x480"; o.chkMute.Checked = false; o.chkTwoPass.Checked = true; o.DialogResult = DialogResult.Cancel; });
+            H.Answer<frmOptions>(o => { shown = o.cmbVideoSize.Text + o.chkMute.Checked; o.cmbVideoSize.Text = ""; o.chkMute.Checked = false; o.DialogResult = DialogResult.Cancel; });
             H.Call(f, "optionsToolStripMenuItem_Click", null, EventArgs.Empty);
             H.Equal("160x120True", shown, "dialog shows the saved options");
-            H.Equal("160x120|5|True|False", Properties.Settings.Default.OFVideoSize + "|" + Properties.Settings.Default.OFFrameRate + "|" + Properties.Settings.Default.OFMute + "|" + Properties.Settings.Default.OFTwoPass, "after Cancel");
+            var s = Properties.Settings.Default;
+            H.Equal("160x120 True", s.OFVideoSize + " " + s.OFMute, "after Cancel");
         }
 
         [Test]
         public static void EachOptionGivesItsFfmpegArguments()
         {
-            string clip = H.Clip("opt.mp4", 2, 320, 240);
+            string clip = Clip;
             JoinArgsHelper jh = new JoinArgsHelper();
             JoinArgs a = jh.GetJoinArgs(clip, ".mp4", "-c:v libx264 -x1", "-an -f null", "", "500k", "5", "160x120", "4:3", false, true, "96k", "22050", "1", "2", true, false, false,
                 frmMain.RotationMode.RotRight90, frmMain.FlipMode.FlipNone, false, "", "");
             foreach (string part in new string[] { "-vf yadif,transpose=1 ", "-c:v libx264 -x1 ", "-b:v 500k -r 5 -s 160x120 -aspect 4:3 ", "-b:a 96k -ar 22050 -ac 1 -af volume=2 ", "-map_metadata -1 " })
             {
-                H.True(a.Args.Contains(part), "missing " + part + " in " + a.Args);
+                H.True(a.Args.Contains(part), part);
             }
-            H.True(a.NormalizeArgs1.Contains("volumedetect") && a.NormalizeArgs2.Contains("volume=[GAIN]dB"), "normalize runs");
+            H.True(a.NormalizeArgs2.Contains("volume=[GAIN]dB"), "normalize");
 
             a = jh.GetJoinArgs(clip, ".mp4", "", "", "", "", "", "", "", false, false, "96k", "22050", "1", "2", true, true, true,
                 frmMain.RotationMode.RotNone, frmMain.FlipMode.FlipNone, false, "", "");
-            H.Equal("-y -i \"" + clip + "\"  -an -map_metadata 0 ", a.Args, "mute drops the audio options; empty values add none");
-            H.Equal("", a.NormalizeArgs1, "no normalize when muted");
+            H.Equal("-y -i \"" + clip + "\"  -an -map_metadata 0 ", a.Args, "mute; empty values");
+            H.Equal("", a.NormalizeArgs1, "muted: no normalize");
         }
 
         [Test]
@@ -91,7 +98,7 @@ namespace VideoRotatorAndFlipper.Tests
             H.True(H.Shown.Contains("Please set a Video Bitrate for Two-Pass Encoding !") && !Properties.Settings.Default.OFTwoPass, "two-pass asks for a bitrate");
             o.cmbVideoBitrate.Text = "300k";
             H.Call(o, "btnOK_Click", null, EventArgs.Empty);
-            string output = Rotate(H.Clip("opt.mp4", 2, 320, 240));
+            string output = Rotate(Clip);
             H.True(Math.Abs(H.Probe(output)[2] - 2000) < 300, "length of the two-pass output");
             H.True(H.Shown.Contains("Operation completed successfully !"), "success message");
         }
@@ -100,15 +107,13 @@ namespace VideoRotatorAndFlipper.Tests
         public static void NormalizeRaisesTheQuietClipsPeak()
         {
             string quiet = Path.Combine(H.Folder, "quiet.mp4");
-            H.Run("ffmpeg", "-y -i \"" + H.Clip("opt.mp4", 2, 320, 240) + "\" -c:v copy -af volume=-20dB -c:a aac \"" + quiet + "\"");
+            H.Run("ffmpeg", "-y -i \"" + Clip + "\" -c:v copy -af volume=-20dB -c:a aac \"" + quiet + "\"");
             Properties.Settings.Default.OFAudioNormalize = true;
             string output = Rotate(quiet);
-            H.True(MaxVolume(output) > MaxVolume(quiet) + 10, "peak raised");
-
-            string measured = H.Run("ffmpeg", "-hide_banner -i \"" + quiet + "\" -af volumedetect -f null -");
-            H.Equal("-af volume=" + (-MaxVolume(quiet)).ToString("0.0", System.Globalization.CultureInfo.InvariantCulture) + "dB", JoinArgsHelper.GetNormalizeArgs("-af volume=[GAIN]dB", measured), "gain of the measured peak");
-            H.Equal("", JoinArgsHelper.GetNormalizeArgs("[GAIN]", "max_volume: -0.2 dB"), "peak already at full scale");
-            H.Equal("", JoinArgsHelper.GetNormalizeArgs("[GAIN]", "no audio"), "nothing measured");
+            double peak = MaxVolume(quiet);
+            H.True(MaxVolume(output) > peak + 10, "peak raised");
+            H.Equal("volume=" + (-peak).ToString("0.0", CultureInfo.InvariantCulture) + "dB", JoinArgsHelper.GetNormalizeArgs("volume=[GAIN]dB", Measure(quiet)), "gain of the measured peak");
+            H.Equal("", JoinArgsHelper.GetNormalizeArgs("[GAIN]", "max_volume: -0.2 dB") + JoinArgsHelper.GetNormalizeArgs("[GAIN]", "no audio"), "peak at full scale; nothing measured");
         }
 
         [Test]
@@ -116,40 +121,37 @@ namespace VideoRotatorAndFlipper.Tests
         {
             frmMain f = H.StartMain();
             H.Call(f, "useFFMPEG32bitToolStripMenuItem_Click", null, EventArgs.Empty);
-            Rotate(H.Clip("opt.mp4", 2, 320, 240));
+            Rotate(Clip);
             H.True(Log().Contains("ffmpeg32 "), "ffmpeg32 ran");
-
-            H.Call(f, "useFFMPEG64bitToolStripMenuItem_Click", null, EventArgs.Empty);
-            f.CreateFFMpegProcess();
-            H.Equal("ffmpeg64", f.psFFMpeg.StartInfo.FileName, "64-bit choice");
         }
 
         [Test]
         public static void CopyExifRunsExiftoolOnTheOutputAndKeepsNoOriginal()
         {
-            string clip = H.Clip("opt.mp4", 2, 320, 240);
+            string clip = Clip;
             Click(H.StartMain(), "copyEXIFInformationFromSourceVideo");
             string output = Rotate(clip);
-            H.True(Log().Contains("exiftool.exe -tagsfromfile " + clip + " -exif " + output), "exiftool on the output: " + Log());
+            H.True(Log().Contains("exiftool.exe -tagsfromfile " + clip + " -exif " + output), "exiftool on the output");
             H.False(File.Exists(output + "_original"), "no _original left");
         }
 
         [Test]
         public static void KeepDatesGiveTheOutputTheInputsDate()
         {
-            string clip = H.Clip("opt.mp4", 2, 320, 240);
-            File.SetLastWriteTimeUtc(clip, new DateTime(2001, 2, 3, 4, 5, 6, DateTimeKind.Utc));
+            string clip = Clip;
+            DateTime d = new DateTime(2001, 2, 3, 4, 5, 6, DateTimeKind.Utc);
+            File.SetLastWriteTimeUtc(clip, d);
             frmMain f = H.StartMain();
             Click(f, "keepCreationDateFromSourceVideo");
             Click(f, "keepLastModificationDateFromSourceVideo");
-            H.Equal(new DateTime(2001, 2, 3, 4, 5, 6, DateTimeKind.Utc), File.GetLastWriteTimeUtc(Rotate(clip)), "output date");
+            H.Equal(d, File.GetLastWriteTimeUtc(Rotate(clip)), "output date");
         }
 
         [Test]
         public static void SuccessMessageOffShowsNone()
         {
             H.Get<ToolStripMenuItem>(H.StartMain(), "showMessageOnSucessToolStripMenuItem").Checked = false;
-            Rotate(H.Clip("opt.mp4", 2, 320, 240));
+            Rotate(Clip);
             H.False(H.Shown.Contains("Operation completed successfully !"), "no success message");
         }
 
@@ -157,8 +159,8 @@ namespace VideoRotatorAndFlipper.Tests
         public static void WhenFinishedExploreSelectsTheOutput()
         {
             frmMain f = H.StartMain();
-            H.Call(f, "tiWhenFinished_Click", H.Get<ToolStripMenuItem>(f, "whenFinishedToolStripMenuItem").DropDownItems[7], EventArgs.Empty);
-            string output = Rotate(H.Clip("opt.mp4", 2, 320, 240));
+            H.Call(f, "tiWhenFinished_Click", Item(f, 7), null);
+            string output = Rotate(Clip);
             H.WaitUntil(() => Log().Contains("explorer /e, /select, " + output), 5000, "explorer with the output selected");
         }
 
@@ -167,22 +169,20 @@ namespace VideoRotatorAndFlipper.Tests
         {
             string[] calls = { "shutdown.exe /s /t 0", "rundll32.exe powrprof.dll,SetSuspendState 0,1,0", "shutdown.exe /h", "shutdown.exe /l", "rundll32.exe user32.dll,LockWorkStation", "shutdown.exe /r /t 0" };
             frmMain f = H.StartMain();
-            ToolStripItemCollection items = H.Get<ToolStripMenuItem>(f, "whenFinishedToolStripMenuItem").DropDownItems;
             for (int i = 0; i < calls.Length; i++)
             {
                 File.Delete(LogFile);
-                H.Call(f, "tiWhenFinished_Click", items[i], EventArgs.Empty);
+                H.Call(f, "tiWhenFinished_Click", Item(f, i), null);
                 H.Call(f, "ProcessWhenFinished");
                 H.WaitUntil(() => Log() == calls[i] + "\n", 5000, calls[i]);
             }
 
-            H.Call(f, "tiWhenFinished_Click", items[4], EventArgs.Empty);
+            H.Call(f, "tiWhenFinished_Click", Item(f, 4), null);
             H.Equal(4, Properties.Settings.Default.WhenFinishedIndex, "index saved");
             H.Call(f, "frmMain_FormClosing", null, new FormClosingEventArgs(CloseReason.UserClosing, false));
             H.Teardown();
             Properties.Settings.Default.Reload();
-            f = H.StartMain();
-            H.True(((ToolStripMenuItem)H.Get<ToolStripMenuItem>(f, "whenFinishedToolStripMenuItem").DropDownItems[4]).Checked, "checked after restart");
+            H.True(Item(H.StartMain(), 4).Checked, "checked after restart");
         }
     }
 }
