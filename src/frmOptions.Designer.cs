@@ -220,13 +220,13 @@ namespace VideoRotatorAndFlipper
             // 
             this.lblAdditionalParameters.Location = new System.Drawing.Point(12, 323);
             this.lblAdditionalParameters.Name = "lblAdditionalParameters";
-            this.lblAdditionalParameters.Size = new System.Drawing.Size(120, 20);
+            this.lblAdditionalParameters.Size = new System.Drawing.Size(160, 20);
             // 
             // txtAdditionalParameters
             // 
-            this.txtAdditionalParameters.Location = new System.Drawing.Point(136, 320);
+            this.txtAdditionalParameters.Location = new System.Drawing.Point(176, 320);
             this.txtAdditionalParameters.Name = "txtAdditionalParameters";
-            this.txtAdditionalParameters.Size = new System.Drawing.Size(410, 24);
+            this.txtAdditionalParameters.Size = new System.Drawing.Size(370, 24);
             // 
             // lblEmptyKeeps
             // 
