@@ -100,6 +100,7 @@ namespace VideoRotatorAndFlipper.Tests
             H.Call(o, "btnOK_Click", null, EventArgs.Empty);
             string output = Rotate(Clip);
             H.True(Math.Abs(H.Probe(output)[2] - 2000) < 300, "length of the two-pass output");
+            foreach (string log in Directory.GetFiles(".", "ffmpeg2pass-0.log*")) File.Delete(log);
             H.True(H.Shown.Contains("Operation completed successfully !"), "success message");
         }
 
