@@ -2090,8 +2090,6 @@ namespace VideoRotatorAndFlipper
 
                 string expfile = "";
 
-                lstBatchResult.Clear();
-
                 // When a batch is already running or paused, calling this again suspends or
                 // resumes ffmpeg instead of starting a new batch.
                 if (ConversionStarted)
@@ -2129,6 +2127,8 @@ namespace VideoRotatorAndFlipper
                 else
                 {
                     #region "Start conversion"
+
+                    lstBatchResult.Clear();
 
                     ConversionStopped = false;
                     ConversionStarted = true;
