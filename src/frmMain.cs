@@ -2521,13 +2521,13 @@ namespace VideoRotatorAndFlipper
             }
             finally
             {
-                // This also runs after an early return, so the window that was disabled is always
-                // re-enabled.
-                if (frmBatchRotate.Instance != null && frmBatchRotate.Instance.Visible)
+                // This also runs after an early return, so the window that was disabled is
+                // re-enabled once the batch has ended. A pause or resume leaves it disabled.
+                if (!ConversionStarted && !ConversionPaused && frmBatchRotate.Instance != null && frmBatchRotate.Instance.Visible)
                 {
                     frmBatchRotate.Instance.Enabled = true;
                 }
-                else
+                else if (!ConversionStarted && !ConversionPaused)
                 {
                     EnableDisableForm(true);
                 }

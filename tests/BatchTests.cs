@@ -40,7 +40,7 @@ namespace VideoRotatorAndFlipper.Tests
         }
 
         [Test]
-        public static void SkippedAndFailingJobsAreListedAsFailedAndPauseKeepsEarlierResults()
+        public static void SkippedAndFailingJobsListedAsFailedAcrossPauseAndResume()
         {
             frmMain f = H.StartMain();
             string gone = Fresh("batch_gone.mp4", 2);
@@ -74,13 +74,13 @@ namespace VideoRotatorAndFlipper.Tests
                 else if (steps.Count == 1 && sw.ElapsedMilliseconds > 300)
                 {
                     paused = p.progressBar1.Value;
-                    steps.Add("read");
+                    steps.Add(MainEnabled(f) ? "main enabled" : "read");
                 }
                 else if (steps.Count == 2 && sw.ElapsedMilliseconds > 900)
                 {
                     steps.Add(p.progressBar1.Value == paused ? "still" : "moved");
                     H.Call(p, "btnPause_Click", null, EventArgs.Empty);
-                    steps.Add(p.btnPause.Text);
+                    steps.Add(p.btnPause.Text + (MainEnabled(f) ? " main enabled" : ""));
                 }
             };
 
@@ -92,6 +92,7 @@ namespace VideoRotatorAndFlipper.Tests
             t.Stop();
 
             H.Equal("Resume,read,still,Pause", string.Join(",", steps), "pause and resume");
+            H.True(MainEnabled(f), "main window enabled after the batch");
             H.Equal(Out("batch_long.mp4"), string.Join("|", success), "results window, success");
             H.Equal("240x320 at 0", Shape(Out("batch_long.mp4")), "output turned left");
             H.Equal(2, failed.Length, "results window, failed");
@@ -130,6 +131,11 @@ namespace VideoRotatorAndFlipper.Tests
             H.Equal(string.Join("|", clips.Select(Out)), string.Join("|", success), "results window, success");
             H.True(ownedByBatchWindow, "results window over the batch window");
             H.Equal(null, frmBatchRotate.Instance, "Instance after closing");
+        }
+
+        private static bool MainEnabled(frmMain f)
+        {
+            return f.Controls.Cast<Control>().All(c => c.Enabled);
         }
 
         private static string Fresh(string name, int secs)
