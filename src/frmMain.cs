@@ -1610,6 +1610,7 @@ namespace VideoRotatorAndFlipper
         public void tsbConvert_Click(System.Object sender, System.EventArgs e)
         {
             Properties.Settings.Default.ShowMessageOnSucess = showMessageOnSucessToolStripMenuItem.Checked;
+            Properties.Settings.Default.ShowBatchResultWindow = showBatchResultWindowToolStripMenuItem.Checked;
 
             // With more than one loaded file, every row is encoded as a batch using one shared
             // output format. In that case the pause toggle below is not reached.

@@ -40,6 +40,21 @@ namespace VideoRotatorAndFlipper.Tests
         }
 
         [Test]
+        public static void NoResultsWindowWhenItsOptionIsOff()
+        {
+            frmMain f = H.StartMain();
+            H.Call(f, "AddFile", Fresh("batch_quiet0.mp4", 1));
+            H.Call(f, "AddFile", Fresh("batch_quiet1.mp4", 1));
+            H.Get<ToolStripMenuItem>(f, "showBatchResultWindowToolStripMenuItem").PerformClick();
+            H.Answer<frmOutputFormat>(o => H.Call(o, "btnOK_Click", null, EventArgs.Empty));
+
+            f.tsbConvert_Click(null, null);
+
+            H.True(File.Exists(Out("batch_quiet1.mp4")), "last output made");
+            H.False(H.Shown.Any(s => s.StartsWith("frmBatchResult")), "results window shown: " + string.Join(", ", H.Shown));
+        }
+
+        [Test]
         public static void SkippedAndFailingJobsListedAsFailedAcrossPauseAndResume()
         {
             frmMain f = H.StartMain();
