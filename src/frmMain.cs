@@ -1612,6 +1612,7 @@ namespace VideoRotatorAndFlipper
         public void tsbConvert_Click(System.Object sender, System.EventArgs e)
         {
             Properties.Settings.Default.ShowMessageOnSucess = showMessageOnSucessToolStripMenuItem.Checked;
+            Properties.Settings.Default.ShowBatchResultWindow = showBatchResultWindowToolStripMenuItem.Checked;
 
             // With more than one loaded file, every row is encoded as a batch using one shared
             // output format. In that case the pause toggle below is not reached.
@@ -2092,8 +2093,6 @@ namespace VideoRotatorAndFlipper
 
                 string expfile = "";
 
-                lstBatchResult.Clear();
-
                 // When a batch is already running or paused, calling this again suspends or
                 // resumes ffmpeg instead of starting a new batch.
                 if (ConversionStarted)
@@ -2131,6 +2130,8 @@ namespace VideoRotatorAndFlipper
                 else
                 {
                     #region "Start conversion"
+
+                    lstBatchResult.Clear();
 
                     ConversionStopped = false;
                     ConversionStarted = true;
@@ -2523,13 +2524,13 @@ namespace VideoRotatorAndFlipper
             }
             finally
             {
-                // This also runs after an early return, so the window that was disabled is always
-                // re-enabled.
-                if (frmBatchRotate.Instance != null && frmBatchRotate.Instance.Visible)
+                // This also runs after an early return, so the window that was disabled is
+                // re-enabled once the batch has ended. A pause or resume leaves it disabled.
+                if (!ConversionStarted && !ConversionPaused && frmBatchRotate.Instance != null && frmBatchRotate.Instance.Visible)
                 {
                     frmBatchRotate.Instance.Enabled = true;
                 }
-                else
+                else if (!ConversionStarted && !ConversionPaused)
                 {
                     EnableDisableForm(true);
                 }
