@@ -24,11 +24,6 @@ namespace LumenWorks.Framework.IO.Csv
             }
         }
 
-        public int FieldCount
-        {
-            get { return _Headers.Length > 0 ? _Headers.Length : _Fields.Count; }
-        }
-
         public string[] GetFieldHeaders()
         {
             return _Headers;

@@ -1,0 +1,105 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using LumenWorks.Framework.IO.Csv;
+
+namespace VideoRotatorAndFlipper.Tests
+{
+    public static class LanguageTests
+    {
+        private static ToolStripMenuItem LangItem(frmMain f, string name)
+        {
+            return H.Get<ToolStripMenuItem>(f, "languages1ToolStripMenuItem").DropDownItems.Cast<ToolStripMenuItem>().Single(i => i.Text == name);
+        }
+
+        /// <summary>
+        /// Choosing a language ends the program (Application.Exit), so the choice runs in a child
+        /// test process (this same test, told so by VRF_LANGUAGE_CHILD); this process then starts
+        /// again as the program does and finds German.
+        /// </summary>
+        [Test]
+        public static void ChoosingGermanAsksForARestartEndsAndTheNextStartIsGerman()
+        {
+            if (Environment.GetEnvironmentVariable("VRF_LANGUAGE_CHILD") == "1")
+            {
+                // The program's own start and run loop; a timer chooses German once it runs.
+                Timer t = new Timer();
+                t.Interval = 500;
+                t.Tick += (s, e) =>
+                {
+                    t.Stop();
+                    H.Answer(d => { Console.WriteLine("SHOWN " + H.Shown.Last()); d.DialogResult = DialogResult.OK; });
+                    H.Call(frmMain.Instance, "tiLang_Click", LangItem(frmMain.Instance, "Deutsch"), EventArgs.Empty);
+                };
+                t.Start();
+                Module.Main(new string[0]);
+                return;
+            }
+
+            frmMain f = H.StartMain();
+            H.True(LangItem(f, "English").Checked && !LangItem(f, "Deutsch").Checked, "English checked at first");
+            H.Teardown();
+
+            ProcessStartInfo psi = new ProcessStartInfo("mono", "\"" + Assembly.GetEntryAssembly().Location + "\" LanguageTests.ChoosingGerman");
+            psi.UseShellExecute = false;
+            psi.RedirectStandardOutput = true;
+            psi.EnvironmentVariables["VRF_LANGUAGE_CHILD"] = "1";
+
+            using (Process p = Process.Start(psi))
+            {
+                System.Threading.Tasks.Task<string> output = p.StandardOutput.ReadToEndAsync();
+                bool ended = p.WaitForExit(30000);
+
+                if (!ended)
+                {
+                    p.Kill();
+                }
+
+                H.True(ended, "the program ended after the choice");
+                H.True(output.Result.Contains("SHOWN Bitte starten Sie die Anwendung neu !"), "restart message in German: " + output.Result);
+            }
+
+            Properties.Settings.Default.Reload();
+            f = H.StartMain();
+
+            H.Equal(Module.ApplicationTitle + " - TESTVERSION - NICHT LIZENZIERT - BITTE KAUFEN !", f.Text, "title");
+            H.Equal("Herunterfahren,Energie sparen,Ruhezustand,Abmelden,Computer sperren,Neu starten,Anwendung beenden,Ausgabevideo im Explorer zeigen,Nichts tun",
+                string.Join(",", H.Get<ToolStripMenuItem>(f, "whenFinishedToolStripMenuItem").DropDownItems.Cast<ToolStripItem>().Select(i => i.Text)), "When finished entries");
+            H.True(LangItem(f, "Deutsch").Checked && !LangItem(f, "English").Checked, "Deutsch checked after the restart");
+        }
+
+        [Test]
+        public static void TextsWithoutTranslationAndEnglishStayAsTheyAre()
+        {
+            Properties.Settings.Default.Language = "de";
+            frmLanguage.SetLanguage();
+
+            H.Equal("Ziehen Sie ein oder mehrere Videos hierher !", TranslateHelper.Translate("Drag and Drop one or more Videos Here !"), "German drop hint");
+            H.Equal("Das gedrehte Video wurde erstellt, aber der Vorgang wurde mit Fehlern abgeschlossen !",
+                TranslateHelper.Translate("Rotated Video was produced but operation was completed with Errors !"), "quoted German text with a comma");
+            H.Equal("No translation for this !", TranslateHelper.Translate("No translation for this !"), "unknown text");
+
+            Properties.Settings.Default.Language = "en";
+            frmLanguage.SetLanguage();
+
+            H.Equal("Stop", TranslateHelper.Translate("Stop"), "English");
+        }
+
+        [Test]
+        public static void CsvReaderReadsQuotedCommasDoubledQuotesAndLineBreaks()
+        {
+            using (CsvReader csv = new CsvReader(new StringReader("en,de\r\n\"a, \"\"b\"\"\",c\r\nd,\"e\nf\"\n"), true))
+            {
+                H.Equal("en|de", string.Join("|", csv.GetFieldHeaders()), "headers");
+                H.True(csv.ReadNextRecord(), "first record");
+                H.Equal("a, \"b\"|c", csv[0] + "|" + csv[1], "first record's fields");
+                H.True(csv.ReadNextRecord(), "second record");
+                H.Equal("d|e\nf", csv[0] + "|" + csv[1], "second record's fields");
+                H.False(csv.ReadNextRecord(), "no third record");
+            }
+        }
+    }
+}
