@@ -272,6 +272,7 @@ namespace VideoRotatorAndFlipper
             // After tsbTime_Click, this column holds the trimmed length rather than the file
             // length, so the sliders below follow the trimmed range.
             DurationMsecs = (int)dr["durationmsecs"];
+            DurationStr = FFMpeg.DurationStr;
 
             StartTime = (int)dr["fromtimemsecs"];
 
