@@ -31,8 +31,15 @@ namespace VideoRotatorAndFlipper
             {
                 parts[i].Maximum = maxima[i];
                 parts[i].Location = new Point(x, 0);
-                parts[i].Width = i == 3 ? 52 : 42;
+                parts[i].Width = 42;
+
+                if (i == 3)
+                {
+                    parts[i].Width = 52;
+                }
+
                 parts[i].ValueChanged += Part_ValueChanged;
+                parts[i].TextChanged += Part_ValueChanged;
                 this.Controls.Add(parts[i]);
                 x += parts[i].Width;
 
@@ -52,11 +59,18 @@ namespace VideoRotatorAndFlipper
 
         public int Maximum
         {
-            get { return _Maximum; }
+            get
+            {
+                return _Maximum;
+            }
             set
             {
                 _Maximum = value;
-                if (Value > value) Value = value;
+
+                if (Value > value)
+                {
+                    Value = value;
+                }
             }
         }
 
@@ -64,7 +78,7 @@ namespace VideoRotatorAndFlipper
         {
             get
             {
-                return (int)(((nudHours.Value * 60 + nudMinutes.Value) * 60 + nudSeconds.Value) * 1000 + nudMsecs.Value);
+                return (int)(((ShownValue(nudHours) * 60 + ShownValue(nudMinutes)) * 60 + ShownValue(nudSeconds)) * 1000 + ShownValue(nudMsecs));
             }
             set
             {
@@ -77,6 +91,23 @@ namespace VideoRotatorAndFlipper
             }
         }
 
+        /// <summary>
+        /// The number a box shows. Under Mono a number typed over the old one is not taken into
+        /// the box's Value until the box is validated, which moving on to the next box doesn't
+        /// do.
+        /// </summary>
+        private decimal ShownValue(NumericUpDown part)
+        {
+            decimal shown;
+
+            if (decimal.TryParse(part.Text, out shown))
+            {
+                return Math.Max(part.Minimum, Math.Min(part.Maximum, shown));
+            }
+
+            return part.Value;
+        }
+
         private void Part_ValueChanged(object sender, EventArgs e)
         {
             if (Value > _Maximum)
@@ -85,7 +116,10 @@ namespace VideoRotatorAndFlipper
                 return;
             }
 
-            if (ValueChanged != null) ValueChanged(this, EventArgs.Empty);
+            if (ValueChanged != null)
+            {
+                ValueChanged(this, EventArgs.Empty);
+            }
         }
 
         /// <summary>

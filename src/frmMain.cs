@@ -531,6 +531,10 @@ namespace VideoRotatorAndFlipper
 
             dt.Rows.Add(dr);
 
+            // The file just shown is the current row, which the rotation, flip and time handlers
+            // write.
+            CurrentVideoRowIndex = dt.Rows.Count - 1;
+
             // Both navigation buttons are enabled whenever there is more than one row. ShowVideo
             // later sets them from the actual position.
             tsbPrevious.Enabled = dt.Rows.Count > 1;
@@ -1024,9 +1028,9 @@ namespace VideoRotatorAndFlipper
         private void btnRotation_Click(System.Object sender, System.EventArgs e)
         {
             // The reminder about the toolbar button appears at most once per session, and not at
-            // all once "do not show again" is ticked. The first click shows it; the calls that
-            // only sync the buttons pass no event arguments and show nothing.
-            if (e != null && VideoRotatorAndFlipper.Properties.Settings.Default.MsgPressRotateButton && ShowMsgPressRotateButton)
+            // all once "do not show again" is ticked. The first call of any kind shows it,
+            // including the calls that only sync the buttons.
+            if (VideoRotatorAndFlipper.Properties.Settings.Default.MsgPressRotateButton && ShowMsgPressRotateButton)
             {
                 frmMsgCheckBox frmMsgCheckBox = new frmMsgCheckBox(frmMsgCheckBox.MsgModeEnum.RotateMsg, TranslateHelper.Translate("Warning : To complete the Video Rotation or Flip you have to press also on the 'ROTATE' button of the Toolbar !"));
 
@@ -1034,9 +1038,9 @@ namespace VideoRotatorAndFlipper
 
                 VideoRotatorAndFlipper.Properties.Settings.Default.MsgPressRotateButton = !frmMsgCheckBox.chkDoNotShowAgain.Checked;
                 VideoRotatorAndFlipper.Properties.Settings.Default.Save();
-
-                ShowMsgPressRotateButton = false;
             }
+
+            ShowMsgPressRotateButton = false;
 
             ToolStripButton tsb = (ToolStripButton)sender;
 
@@ -1186,7 +1190,7 @@ namespace VideoRotatorAndFlipper
                 FFMpegConverter.ExtraArgs += "vflip";
             }
 
-            if (MPlayerHelperConv.PlayerState == MPlayerHelper.PlayerStateEnum.Stopped || MPlayerHelperConv.PlayerState == MPlayerHelper.PlayerStateEnum.Paused)
+            if (MPlayerHelperConv.PlayerState == MPlayerHelper.PlayerStateEnum.Playing || MPlayerHelperConv.PlayerState == MPlayerHelper.PlayerStateEnum.Paused)
             {
                 int prevTime = msPositionC.Value;
 
@@ -1568,8 +1572,6 @@ namespace VideoRotatorAndFlipper
             // WaitForExit returns when ffmpeg ends on its own or is killed by tsbStopJoin_Click.
             // This worker never reads CancellationPending.
             psFFMpeg.WaitForExit();
-            // ffmpeg's last time= can stop short of the length, so a run that succeeded fills the bar.
-            if (psFFMpeg.ExitCode == 0 && frmProgress.Instance != null) bwConvert.ReportProgress(0, frmProgress.Instance.progressBar1.Maximum);
             psFFMpeg.Close();
             psFFMpeg.Dispose();
             // The process is disposed and the field cleared after every run. CreateFFMpegProcess
@@ -2594,6 +2596,9 @@ namespace VideoRotatorAndFlipper
             else if (selIndex == 6)
             {
                 Application.Exit();
+                // Under Mono, Application.Exit raises FormClosing but not FormClosed, which ends
+                // the process.
+                frmMain_FormClosed(this, null);
             }
             else if (selIndex == 7)
             {
