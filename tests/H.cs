@@ -198,6 +198,32 @@ namespace VideoRotatorAndFlipper.Tests
             return new int[] { int.Parse(size[0]), int.Parse(size[1]), (int)(double.Parse(lines[1].Trim(), System.Globalization.CultureInfo.InvariantCulture) * 1000) };
         }
 
+        /// <summary>
+        /// Runs the test named in a child test process, told so by VRF_CHILD, for a job that ends
+        /// the program; true when it ended within 30 s. Its output goes to output.
+        /// </summary>
+        public static bool Child(string test, out string output)
+        {
+            ProcessStartInfo psi = new ProcessStartInfo("mono", "\"" + Assembly.GetEntryAssembly().Location + "\" " + test);
+            psi.UseShellExecute = false;
+            psi.RedirectStandardOutput = true;
+            psi.EnvironmentVariables["VRF_CHILD"] = "1";
+
+            using (Process p = Process.Start(psi))
+            {
+                System.Threading.Tasks.Task<string> read = p.StandardOutput.ReadToEndAsync();
+                bool ended = p.WaitForExit(30000);
+
+                if (!ended)
+                {
+                    p.Kill();
+                }
+
+                output = read.Result;
+                return ended;
+            }
+        }
+
         public static string Run(string program, string args)
         {
             ProcessStartInfo psi = new ProcessStartInfo(program, args);

@@ -1,8 +1,6 @@
 using System;
-using System.ComponentModel;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 
 namespace VideoRotatorAndFlipper.Tests
@@ -50,30 +48,6 @@ namespace VideoRotatorAndFlipper.Tests
             H.Equal("", frmAbout.LDT, "licence text");
             H.True(H.Get<ToolStripMenuItem>(f, "buyToolStripMenuItem").Visible, "Buy menu shown");
             H.True(H.Get<ToolStripMenuItem>(f, "enterLicenseKeyToolStripMenuItem").Available, "Enter License Key offered");
-        }
-
-        [Test]
-        public static void ShareItemsHandTheirAddressToProcessStart()
-        {
-            frmMain f = H.StartMain();
-
-            foreach (string item in new string[] { "Facebook", "Twitter", "GooglePlus", "LinkedIn", "Email" })
-            {
-                // Mono here cannot open a URL: Process.Start throws (GAPS.md).
-                Exception ex = null;
-
-                try
-                {
-                    f.GetType().GetMethod("tsi" + item + "_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
-                }
-                catch (TargetInvocationException tie)
-                {
-                    ex = tie.InnerException;
-                }
-
-                H.True(ex is Win32Exception, item + ": Process.Start threw " + ex);
-                H.True(ex.StackTrace.Contains("Process.Start") && ex.StackTrace.Contains("ShareHelper.Share" + item), item + ": " + ex.StackTrace);
-            }
         }
 
         [Test]

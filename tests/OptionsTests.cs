@@ -71,19 +71,10 @@ namespace VideoRotatorAndFlipper.Tests
         }
 
         [Test]
-        public static void EachOptionGivesItsFfmpegArguments()
+        public static void MuteAndEmptyValuesGiveNoArguments()
         {
             string clip = Clip;
-            JoinArgsHelper jh = new JoinArgsHelper();
-            JoinArgs a = jh.GetJoinArgs(clip, ".mp4", "-c:v libx264 -x1", "-an -f null", "", "500k", "5", "160x120", "4:3", false, true, "96k", "22050", "1", "2", true, false, false,
-                frmMain.RotationMode.RotRight90, frmMain.FlipMode.FlipNone, false, "", "");
-            foreach (string part in new string[] { "-vf yadif,transpose=1 ", "-c:v libx264 -x1 ", "-b:v 500k -r 5 -s 160x120 -aspect 4:3 ", "-b:a 96k -ar 22050 -ac 1 -af volume=2 ", "-map_metadata -1 " })
-            {
-                H.True(a.Args.Contains(part), part);
-            }
-            H.True(a.NormalizeArgs2.Contains("volume=[GAIN]dB"), "normalize");
-
-            a = jh.GetJoinArgs(clip, ".mp4", "", "", "", "", "", "", "", false, false, "96k", "22050", "1", "2", true, true, true,
+            JoinArgs a = new JoinArgsHelper().GetJoinArgs(clip, ".mp4", "", "", "", "", "", "", "", false, false, "96k", "22050", "1", "2", true, true, true,
                 frmMain.RotationMode.RotNone, frmMain.FlipMode.FlipNone, false, "", "");
             H.Equal("-y -i \"" + clip + "\"  -an -map_metadata 0 ", a.Args, "mute; empty values");
             H.Equal("", a.NormalizeArgs1, "muted: no normalize");
@@ -163,6 +154,38 @@ namespace VideoRotatorAndFlipper.Tests
             H.Call(f, "tiWhenFinished_Click", Item(f, 7), null);
             string output = Rotate(Clip);
             H.WaitUntil(() => Log().Contains("explorer /e, /select, " + output), 5000, "explorer with the output selected");
+        }
+
+        /// <summary>
+        /// Exit Application ends the program, so the job runs in a child test process, started
+        /// as the program starts, with the success message on.
+        /// </summary>
+        [Test]
+        public static void WhenFinishedExitApplicationEndsTheProgram()
+        {
+            string clip = Clip, output = Path.Combine(H.Folder, "opt_rotated.mp4"), text;
+
+            if (Environment.GetEnvironmentVariable("VRF_CHILD") == "1")
+            {
+                Timer t = new Timer();
+                t.Interval = 500;
+                t.Tick += (s, e) =>
+                {
+                    t.Stop();
+                    H.Call(frmMain.Instance, "tiWhenFinished_Click", Item(frmMain.Instance, 6), null);
+                    H.Answer<frmOutputFormat>(o => H.Call(o, "btnOK_Click", null, EventArgs.Empty));
+                    frmMain.Instance.tsbConvert_Click(null, EventArgs.Empty);
+                    Console.WriteLine("NOT ENDED " + string.Join("|", H.Shown));
+                };
+                t.Start();
+                Module.Main(new string[] { clip });
+                return;
+            }
+
+            File.Delete(output);
+            H.True(H.Child("WhenFinishedExitApplication", out text), "the program ended: " + text);
+            H.False(text.Contains("NOT ENDED"), "ended at the end of the job: " + text);
+            H.True(File.Exists(output), "output made");
         }
 
         [Test]

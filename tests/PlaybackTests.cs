@@ -9,7 +9,7 @@ namespace VideoRotatorAndFlipper.Tests
         [Test]
         public static void PlayConvertedTurnedAdvancesAndStopReturnsToStartWithNoMplayerLeft()
         {
-            frmMain f = Load(H.Clip("play6.mp4", 6, 160, 120));
+            frmMain f = Load(Clip("play6k.mp4", 6));
             H.Call(f, "btnRotation_Click", H.Get<ToolStripButton>(f, "btnRotRight90"), EventArgs.Empty);
             MPlayerHelper mp = f.MPlayerHelperConv;
 
@@ -18,6 +18,15 @@ namespace VideoRotatorAndFlipper.Tests
             int pid = mp.psMPlayer.Id;
             H.WaitUntil(() => Position(f) >= 2, 6000, "position slider at 2 s");
             H.True(Time(f).StartsWith("00:00:0") && Time(f).EndsWith(" / 00:00:06") && Time(f) != "00:00:00 / 00:00:06", "time label advances: " + Time(f));
+
+            // A rotation chosen while it plays goes on playing, turned the new way, from there.
+            H.Call(f, "btnRotation_Click", H.Get<ToolStripButton>(f, "btnRot180"), EventArgs.Empty);
+            H.True(mp.psMPlayer.Id != pid && mp.psMPlayer.StartInfo.Arguments.Contains("-vf flip,mirror"), "restarted turned 180: " + mp.psMPlayer.StartInfo.Arguments);
+            H.Equal(MPlayerHelper.PlayerStateEnum.Playing, mp.PlayerState, "playing after the new rotation");
+            H.Pump(1300);
+            H.True(Position(f) >= 2, "went on from where it was: " + Position(f));
+            H.Equal("", H.Run("ps", "-o pid= -p " + pid).Trim(), "the first mplayer ended");
+            pid = mp.psMPlayer.Id;
 
             H.Call(f, "tsbPlayConverted_Click", null, EventArgs.Empty);
             H.Equal(MPlayerHelper.PlayerStateEnum.Stopped, mp.PlayerState, "state");

@@ -8,16 +8,28 @@ namespace VideoRotatorAndFlipper.Tests
         [Test]
         public static void MainWindowStartsAsTrialWithOnlyMenusAndToolbars()
         {
-            frmMain f = H.StartMain();
+            string seen = "";
 
-            H.Equal(Module.ApplicationTitle + " - TRIAL VERSION - UNLICENSED - PLEASE BUY !", f.Text, "title");
+            // The program's own start; once its window shows, a timer reads it and ends the run
+            // (under Mono Application.Exit doesn't raise FormClosed, which would end this process).
+            Timer t = new Timer();
+            t.Interval = 200;
+            t.Tick += (s, e) =>
+            {
+                frmMain f = frmMain.Instance;
+                if (f == null || !f.Visible) return;
+                t.Stop();
+                seen = f.Text + "|" + string.Join(",", f.Controls.Cast<Control>().Where(c => c.Visible).Select(c => c.Name).OrderBy(n => n)) + "|" +
+                    H.Get<ToolStripMenuItem>(f, "languages1ToolStripMenuItem").DropDownItems.Count + "|" +
+                    H.Get<ToolStripMenuItem>(f, "whenFinishedToolStripMenuItem").DropDownItems.Count + "|" + f.timer1.Enabled;
+                Application.Exit();
+            };
+            t.Start();
+            Module.Main(new string[0]);
+            t.Dispose();
 
-            string[] visible = f.Controls.Cast<Control>().Where(c => c.Visible).Select(c => c.Name).OrderBy(n => n).ToArray();
-            H.Equal("msMain,toolStrip2,toolStrip3,tsMain", string.Join(",", visible), "visible controls");
-
-            H.True(H.Get<ToolStripMenuItem>(f, "languages1ToolStripMenuItem").DropDownItems.Count >= 2, "languages listed");
-            H.Equal(9, H.Get<ToolStripMenuItem>(f, "whenFinishedToolStripMenuItem").DropDownItems.Count, "When finished entries");
-            H.False(f.timer2.Enabled, "timer2 stopped once timer1 ticked");
+            H.Equal(Module.ApplicationTitle + " - TRIAL VERSION - UNLICENSED - PLEASE BUY !|msMain,toolStrip2,toolStrip3,tsMain|2|9|True", seen,
+                "title, visible controls, languages, When finished entries, timer1 on to stop timer2");
         }
 
         [Test]

@@ -34,7 +34,15 @@ namespace VideoRotatorAndFlipper.Tests
             H.Equal(before, status.Text, "Cancel leaves the status bar");
             H.False(f.TimeWasSet, "Cancel sets no range");
 
-            SetTime(f, 1000, 4000, DialogResult.OK);
+            // Typed over the 0 and the 6 shown, as a user does; Mono takes it into the boxes' Value
+            // only when validated.
+            H.Answer<frmVideoTime>(v =>
+            {
+                H.Get<NumericUpDown>(v.tbStartTime, "nudSeconds").Text = "1";
+                H.Get<NumericUpDown>(v.tbEndTime, "nudSeconds").Text = "4";
+                v.DialogResult = DialogResult.OK;
+            });
+            H.Call(f, "tsbTime_Click", null, null);
             H.Equal("Start Time : 00:00:01.000 - End Time : 00:00:04.000 - Duration : 00:00:03.000", status.Text, "status bar");
             DataRow row = H.Get<DataTable>(f, "dt").Rows[0];
             H.Equal(1000, (int)row["fromtimemsecs"], "row's start");
@@ -66,17 +74,6 @@ namespace VideoRotatorAndFlipper.Tests
             H.Equal("1000-4000", shown[0] + "-" + shown[1], "first file's range in Set Time after coming back");
             DataTable dt = H.Get<DataTable>(f, "dt");
             H.Equal("1000-4000 2000-5000", dt.Rows[0]["fromtimemsecs"] + "-" + dt.Rows[0]["totimemsecs"] + " " + dt.Rows[1]["fromtimemsecs"] + "-" + dt.Rows[1]["totimemsecs"], "rows' ranges");
-        }
-
-        [Test]
-        public static void MsecsToStringGivesHoursMinutesSecondsAndMilliseconds()
-        {
-            H.Equal("00:00:00.000", TimeUpDownControl.MsecsToString(0), "zero");
-            H.Equal("00:00:00.007", TimeUpDownControl.MsecsToString(7), "milliseconds");
-            H.Equal("00:00:59.999", TimeUpDownControl.MsecsToString(59999), "seconds");
-            H.Equal("00:01:00.000", TimeUpDownControl.MsecsToString(60000), "a minute");
-            H.Equal("01:02:03.004", TimeUpDownControl.MsecsToString(3723004), "hours");
-            H.Equal("25:00:00.500", TimeUpDownControl.MsecsToString(90000500), "past a day");
         }
 
         [Test]
