@@ -44,7 +44,12 @@ namespace VideoRotatorAndFlipper
             {
                 int setting = Properties.Settings.Default.FFMPEG64Bit;
 
-                return (setting == 1 || (setting == 0 && Module.IsWindows64Bit)) ? "ffmpeg64" : "ffmpeg32";
+                if (setting == 1 || (setting == 0 && Module.IsWindows64Bit))
+                {
+                    return "ffmpeg64";
+                }
+
+                return "ffmpeg32";
             }
         }
 

@@ -21,11 +21,12 @@ namespace VideoRotatorAndFlipper
         /// </summary>
         public JoinArgs GetJoinArgs(string inputfile, OutputFormatResult outputFormatResult, frmMain.RotationMode rotation, frmMain.FlipMode flip, bool timeset, string fromstr, string tostr)
         {
-            Properties.Settings s = Properties.Settings.Default;
-
             JoinArgs jargs = GetJoinArgs(inputfile, "." + outputFormatResult.extension, outputFormatResult.ffmpegParameters + " " + outputFormatResult.additionalArgs,
-                s.OF1stPassParameters, s.OF2ndPassParameters, s.OFVideoBitrate, s.OFFrameRate, s.OFVideoSize, s.OFAspectRatio, s.OFTwoPass, s.OFDeinterlace,
-                s.OFAudioBitrate, s.OFSampleRate, s.OFAudioChannels, s.OFVolume, s.OFAudioNormalize, s.OFMute, s.OFKeepMetadata,
+                Properties.Settings.Default.OF1stPassParameters, Properties.Settings.Default.OF2ndPassParameters, Properties.Settings.Default.OFVideoBitrate,
+                Properties.Settings.Default.OFFrameRate, Properties.Settings.Default.OFVideoSize, Properties.Settings.Default.OFAspectRatio,
+                Properties.Settings.Default.OFTwoPass, Properties.Settings.Default.OFDeinterlace, Properties.Settings.Default.OFAudioBitrate,
+                Properties.Settings.Default.OFSampleRate, Properties.Settings.Default.OFAudioChannels, Properties.Settings.Default.OFVolume,
+                Properties.Settings.Default.OFAudioNormalize, Properties.Settings.Default.OFMute, Properties.Settings.Default.OFKeepMetadata,
                 rotation, flip, timeset, fromstr, tostr, true);
 
             jargs.OutputFormatResult = outputFormatResult;
@@ -50,7 +51,9 @@ namespace VideoRotatorAndFlipper
             JoinArgs jargs = new JoinArgs();
 
             jargs.InputVideoFiles.Add(inputfile);
-            jargs.OutputFormatResult = new OutputFormatResult() { extension = extension.TrimStart('.'), ffmpegParameters = ffmpegparameters };
+            jargs.OutputFormatResult = new OutputFormatResult();
+            jargs.OutputFormatResult.extension = extension.TrimStart('.');
+            jargs.OutputFormatResult.ffmpegParameters = ffmpegparameters;
 
             string outputfile = GetOutputFilepath(inputfile, extension, batch);
 
@@ -135,7 +138,14 @@ namespace VideoRotatorAndFlipper
                 }
             }
 
-            args += keepMetadata ? " -map_metadata 0" : " -map_metadata -1";
+            if (keepMetadata)
+            {
+                args += " -map_metadata 0";
+            }
+            else
+            {
+                args += " -map_metadata -1";
+            }
 
             jargs.Args = args + " ";
 
@@ -149,7 +159,12 @@ namespace VideoRotatorAndFlipper
         /// </summary>
         public static string GetNormalizeArgs(string normalizeArgs2, string ffmpegOutput)
         {
-            Match m = Regex.Match(ffmpegOutput ?? "", @"max_volume:\s*(-?[0-9.]+) dB");
+            if (ffmpegOutput == null)
+            {
+                ffmpegOutput = "";
+            }
+
+            Match m = Regex.Match(ffmpegOutput, @"max_volume:\s*(-?[0-9.]+) dB");
 
             if (!m.Success)
             {
@@ -168,7 +183,12 @@ namespace VideoRotatorAndFlipper
 
         private static string Option(string name, string value, string separator = " ")
         {
-            return value.Trim() == string.Empty ? "" : " " + name + separator + value.Trim();
+            if (value.Trim() == string.Empty)
+            {
+                return "";
+            }
+
+            return " " + name + separator + value.Trim();
         }
 
         private static double ParseTime(string time)
@@ -182,7 +202,7 @@ namespace VideoRotatorAndFlipper
         /// </summary>
         private static string GetOutputFilepath(string inputfile, string extension, bool batch)
         {
-            string explicitOutput = frmMain.Instance != null ? frmMain.Instance.ExplicitOutputFilepath : "";
+            string explicitOutput = frmMain.Instance.ExplicitOutputFilepath;
             string folder = Path.GetDirectoryName(Path.GetFullPath(inputfile));
 
             if (explicitOutput != string.Empty)

@@ -20,13 +20,17 @@ namespace VideoRotatorAndFlipper
         public int DurationMsecs = 0;
         public string DurationStr = "";
 
-        /// <summary>mplayer's filter arguments of the converted preview, e.g. "-vf rotate=1,mirror".</summary>
+        /// <summary>
+        /// mplayer's filter arguments of the converted preview, e.g. "-vf rotate=1,mirror".
+        /// </summary>
         public string ExtraArgs = "";
 
         public Process psMPlayer = null;
         public PlayerStateEnum PlayerState = PlayerStateEnum.Stopped;
 
-        /// <summary>Seconds jumped by fast forward and rewind.</summary>
+        /// <summary>
+        /// Seconds jumped by fast forward and rewind.
+        /// </summary>
         private const int JumpSeconds = 10;
 
         private GlowButton.GlowButton btnPlay;
@@ -36,10 +40,14 @@ namespace VideoRotatorAndFlipper
         private Label lblTime;
         private PictureBox picVideo;
 
-        /// <summary>The second the next play starts at.</summary>
+        /// <summary>
+        /// The second the next play starts at.
+        /// </summary>
         private int StartSeconds = 0;
 
-        /// <summary>True while the position slider is held with the mouse.</summary>
+        /// <summary>
+        /// True while the position slider is held with the mouse.
+        /// </summary>
         private bool Dragging = false;
 
         private double TimePosition = 0;
@@ -70,14 +78,23 @@ namespace VideoRotatorAndFlipper
             else
             {
                 // pausing_keep shows the new picture and stays paused.
-                SendCommand((PlayerState == PlayerStateEnum.Paused ? "pausing_keep " : "") + "seek " + seconds + " 2");
+                if (PlayerState == PlayerStateEnum.Paused)
+                {
+                    SendCommand("pausing_keep seek " + seconds + " 2");
+                }
+                else
+                {
+                    SendCommand("seek " + seconds + " 2");
+                }
             }
 
             msPosition.Value = seconds;
             ShowTime(seconds);
         }
 
-        /// <summary>Starts playing when stopped, else pauses or goes on.</summary>
+        /// <summary>
+        /// Starts playing when stopped, else pauses or goes on.
+        /// </summary>
         public void btnPlay_Click(object sender, EventArgs e)
         {
             if (PlayerState == PlayerStateEnum.Stopped)
@@ -93,7 +110,15 @@ namespace VideoRotatorAndFlipper
             else
             {
                 SendCommand("pause");
-                PlayerState = (PlayerState == PlayerStateEnum.Playing) ? PlayerStateEnum.Paused : PlayerStateEnum.Playing;
+
+                if (PlayerState == PlayerStateEnum.Playing)
+                {
+                    PlayerState = PlayerStateEnum.Paused;
+                }
+                else
+                {
+                    PlayerState = PlayerStateEnum.Playing;
+                }
             }
 
             btnPlay.Checked = (PlayerState == PlayerStateEnum.Playing);
@@ -104,12 +129,18 @@ namespace VideoRotatorAndFlipper
             // Without a sound device mplayer would play without an audio output, so volume and
             // mute could not reach it; the null output keeps them working.
             bool noSoundDevice = Environment.OSVersion.Platform == PlatformID.Unix && !Directory.Exists("/dev/snd");
+            string audioOutput = "";
+
+            if (noSoundDevice)
+            {
+                audioOutput = " -ao null";
+            }
 
             // -zoom -fs scale the picture to fit the box, keeping its shape.
             psMPlayer = new Process();
             psMPlayer.StartInfo.FileName = "mplayer";
             psMPlayer.StartInfo.Arguments = "-slave -quiet -vo x11 -zoom -fs -wid " + picVideo.Handle.ToInt64() +
-                " -softvol -softvol-max 100 -volume " + (msVolume.Value * 100 / 255) + (noSoundDevice ? " -ao null" : "") +
+                " -softvol -softvol-max 100 -volume " + (msVolume.Value * 100 / 255) + audioOutput +
                 " -ss " + StartSeconds + " " + ExtraArgs + " \"" + Filepath + "\"";
             psMPlayer.StartInfo.UseShellExecute = false;
             psMPlayer.StartInfo.CreateNoWindow = true;
@@ -145,7 +176,9 @@ namespace VideoRotatorAndFlipper
             }
         }
 
-        /// <summary>Ends mplayer and goes back to the start; does nothing when nothing plays.</summary>
+        /// <summary>
+        /// Ends mplayer and goes back to the start; does nothing when nothing plays.
+        /// </summary>
         public void btnStop_Click(object sender, EventArgs e)
         {
             if (psMPlayer == null)
@@ -161,7 +194,9 @@ namespace VideoRotatorAndFlipper
             EndPlayer();
         }
 
-        /// <summary>Forgets the ended mplayer and shows the start again.</summary>
+        /// <summary>
+        /// Forgets the ended mplayer and shows the start again.
+        /// </summary>
         private void EndPlayer()
         {
             // A time limit, as WaitForExit() would also wait for the end of the output, which a
@@ -194,16 +229,28 @@ namespace VideoRotatorAndFlipper
         public void btnMute_Click(object sender, EventArgs e)
         {
             btnMute.Checked = !btnMute.Checked;
-            SendCommand("pausing_keep_force mute " + (btnMute.Checked ? "1" : "0"));
+
+            if (btnMute.Checked)
+            {
+                SendCommand("pausing_keep_force mute 1");
+            }
+            else
+            {
+                SendCommand("pausing_keep_force mute 0");
+            }
         }
 
-        /// <summary>The volume slider goes from 0 to 255, mplayer's volume from 0 to 100.</summary>
+        /// <summary>
+        /// The volume slider goes from 0 to 255, mplayer's volume from 0 to 100.
+        /// </summary>
         public void msVolume_ValueChanged(object sender, EventArgs e)
         {
             SendCommand("pausing_keep_force volume " + (msVolume.Value * 100 / 255) + " 1");
         }
 
-        /// <summary>While the slider is dragged the label shows where it will seek to.</summary>
+        /// <summary>
+        /// While the slider is dragged the label shows where it will seek to.
+        /// </summary>
         public void msPosition_ValueChanged(object sender, EventArgs e)
         {
             if (Dragging)
@@ -217,7 +264,9 @@ namespace VideoRotatorAndFlipper
             Dragging = true;
         }
 
-        /// <summary>A drag seeks once, where the slider is let go.</summary>
+        /// <summary>
+        /// A drag seeks once, where the slider is let go.
+        /// </summary>
         public void msPosition_MouseUp(object sender, MouseEventArgs e)
         {
             Dragging = false;
@@ -253,7 +302,9 @@ namespace VideoRotatorAndFlipper
             }
         }
 
-        /// <summary>Shows e.g. "00:01:05 / 00:03:20" in the time label.</summary>
+        /// <summary>
+        /// Shows e.g. "00:01:05 / 00:03:20" in the time label.
+        /// </summary>
         private void ShowTime(int seconds)
         {
             lblTime.Text = TimeSpan.FromSeconds(seconds).ToString(@"hh\:mm\:ss") + " / " + DurationStr.Split('.')[0];

@@ -25,7 +25,14 @@ namespace VideoRotatorAndFlipper
         {
             List<string> files = RecentFiles;
 
-            files.RemoveAll(f => string.Equals(f, filepath, StringComparison.OrdinalIgnoreCase));
+            for (int k = files.Count - 1; k >= 0; k--)
+            {
+                if (string.Equals(files[k], filepath, StringComparison.OrdinalIgnoreCase))
+                {
+                    files.RemoveAt(k);
+                }
+            }
+
             files.Insert(0, filepath);
 
             if (files.Count > MaxRecentFiles)

@@ -14,7 +14,9 @@ namespace VideoRotatorAndFlipper
     /// </summary>
     public static class TranslateHelper
     {
-        /// <summary>The texts of the current language, keyed by their English text.</summary>
+        /// <summary>
+        /// The texts of the current language, keyed by their English text.
+        /// </summary>
         private static Dictionary<string, string> Translations = new Dictionary<string, string>();
 
         /// <summary>
@@ -55,12 +57,19 @@ namespace VideoRotatorAndFlipper
             }
         }
 
-        /// <summary>The text in the current language; the text itself when no translation is known.</summary>
+        /// <summary>
+        /// The text in the current language; the text itself when no translation is known.
+        /// </summary>
         public static string Translate(string text)
         {
             string translated;
 
-            return Translations.TryGetValue(text, out translated) ? translated : text;
+            if (Translations.TryGetValue(text, out translated))
+            {
+                return translated;
+            }
+
+            return text;
         }
     }
 }

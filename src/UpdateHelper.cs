@@ -33,7 +33,9 @@ namespace VideoRotatorAndFlipper
                 using (WebResponse response = request.GetResponse())
                 using (StreamReader reader = new StreamReader(response.GetResponseStream()))
                 {
-                    if (!Version.TryParse((reader.ReadLine() ?? "").Trim(), out newest))
+                    string line = reader.ReadLine();
+
+                    if (line == null || !Version.TryParse(line.Trim(), out newest))
                     {
                         return;
                     }

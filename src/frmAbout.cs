@@ -9,7 +9,9 @@ namespace VideoRotatorAndFlipper
     /// </summary>
     public partial class frmAbout : CustomForm
     {
-        /// <summary>The licence text; empty while the program is unlicensed.</summary>
+        /// <summary>
+        /// The licence text; empty while the program is unlicensed.
+        /// </summary>
         public static string LDT = "";
 
         public frmAbout()

@@ -15,7 +15,9 @@ namespace VideoRotatorAndFlipper
         public static List<string> LangDesc = new List<string>();
         public static List<Image> LangImg = new List<Image>();
 
-        /// <summary>Applies the language of the Language setting to the texts and the thread's UI culture.</summary>
+        /// <summary>
+        /// Applies the language of the Language setting to the texts and the thread's UI culture.
+        /// </summary>
         public static void SetLanguage()
         {
             TranslateHelper.LoadTranslations(Properties.Settings.Default.Language);

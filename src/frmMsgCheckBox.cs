@@ -10,13 +10,10 @@ namespace VideoRotatorAndFlipper
     {
         public enum MsgModeEnum { RotateMsg };
 
-        public MsgModeEnum MsgMode;
-
         public frmMsgCheckBox(MsgModeEnum mode, string msg)
         {
             InitializeComponent();
 
-            MsgMode = mode;
             lblMessage.Text = msg;
             chkDoNotShowAgain.Text = TranslateHelper.Translate("Do not show this message again");
             this.Text = Module.ApplicationTitle;

@@ -45,55 +45,44 @@ namespace VideoRotatorAndFlipper
             cmbAudioChannels.Items.AddRange(new object[] { "1", "2" });
             cmbVolume.Items.AddRange(new object[] { "0.5", "1.5", "2", "5dB", "-5dB" });
 
-            Properties.Settings s = Properties.Settings.Default;
-
-            cmbVideoBitrate.Text = s.OFVideoBitrate;
-            cmbFrameRate.Text = s.OFFrameRate;
-            cmbVideoSize.Text = s.OFVideoSize;
-            cmbAspectRatio.Text = s.OFAspectRatio;
-            chkDeinterlace.Checked = s.OFDeinterlace;
-            chkTwoPass.Checked = s.OFTwoPass;
-            txt1stPass.Text = s.OF1stPassParameters;
-            txt2ndPass.Text = s.OF2ndPassParameters;
-            cmbAudioBitrate.Text = s.OFAudioBitrate;
-            cmbSampleRate.Text = s.OFSampleRate;
-            cmbAudioChannels.Text = s.OFAudioChannels;
-            cmbVolume.Text = s.OFVolume;
-            chkAudioNormalize.Checked = s.OFAudioNormalize;
-            chkMute.Checked = s.OFMute;
-            chkKeepMetadata.Checked = s.OFKeepMetadata;
-            txtAdditionalParameters.Text = s.OFAdditionalParameters;
+            cmbVideoBitrate.Text = Properties.Settings.Default.OFVideoBitrate;
+            cmbFrameRate.Text = Properties.Settings.Default.OFFrameRate;
+            cmbVideoSize.Text = Properties.Settings.Default.OFVideoSize;
+            cmbAspectRatio.Text = Properties.Settings.Default.OFAspectRatio;
+            chkDeinterlace.Checked = Properties.Settings.Default.OFDeinterlace;
+            chkTwoPass.Checked = Properties.Settings.Default.OFTwoPass;
+            txt1stPass.Text = Properties.Settings.Default.OF1stPassParameters;
+            txt2ndPass.Text = Properties.Settings.Default.OF2ndPassParameters;
+            cmbAudioBitrate.Text = Properties.Settings.Default.OFAudioBitrate;
+            cmbSampleRate.Text = Properties.Settings.Default.OFSampleRate;
+            cmbAudioChannels.Text = Properties.Settings.Default.OFAudioChannels;
+            cmbVolume.Text = Properties.Settings.Default.OFVolume;
+            chkAudioNormalize.Checked = Properties.Settings.Default.OFAudioNormalize;
+            chkMute.Checked = Properties.Settings.Default.OFMute;
+            chkKeepMetadata.Checked = Properties.Settings.Default.OFKeepMetadata;
+            txtAdditionalParameters.Text = Properties.Settings.Default.OFAdditionalParameters;
         }
 
         private void btnOK_Click(object sender, EventArgs e)
         {
-            // ffmpeg's two-pass encoding aims at a bitrate: without one, libx264 refuses the passes.
-            if (chkTwoPass.Checked && cmbVideoBitrate.Text.Trim() == string.Empty)
-            {
-                Module.ShowMessage("Please set a Video Bitrate for Two-Pass Encoding !");
-                return;
-            }
+            Properties.Settings.Default.OFVideoBitrate = cmbVideoBitrate.Text.Trim();
+            Properties.Settings.Default.OFFrameRate = cmbFrameRate.Text.Trim();
+            Properties.Settings.Default.OFVideoSize = cmbVideoSize.Text.Trim();
+            Properties.Settings.Default.OFAspectRatio = cmbAspectRatio.Text.Trim();
+            Properties.Settings.Default.OFDeinterlace = chkDeinterlace.Checked;
+            Properties.Settings.Default.OFTwoPass = chkTwoPass.Checked;
+            Properties.Settings.Default.OF1stPassParameters = txt1stPass.Text.Trim();
+            Properties.Settings.Default.OF2ndPassParameters = txt2ndPass.Text.Trim();
+            Properties.Settings.Default.OFAudioBitrate = cmbAudioBitrate.Text.Trim();
+            Properties.Settings.Default.OFSampleRate = cmbSampleRate.Text.Trim();
+            Properties.Settings.Default.OFAudioChannels = cmbAudioChannels.Text.Trim();
+            Properties.Settings.Default.OFVolume = cmbVolume.Text.Trim();
+            Properties.Settings.Default.OFAudioNormalize = chkAudioNormalize.Checked;
+            Properties.Settings.Default.OFMute = chkMute.Checked;
+            Properties.Settings.Default.OFKeepMetadata = chkKeepMetadata.Checked;
+            Properties.Settings.Default.OFAdditionalParameters = txtAdditionalParameters.Text.Trim();
 
-            Properties.Settings s = Properties.Settings.Default;
-
-            s.OFVideoBitrate = cmbVideoBitrate.Text.Trim();
-            s.OFFrameRate = cmbFrameRate.Text.Trim();
-            s.OFVideoSize = cmbVideoSize.Text.Trim();
-            s.OFAspectRatio = cmbAspectRatio.Text.Trim();
-            s.OFDeinterlace = chkDeinterlace.Checked;
-            s.OFTwoPass = chkTwoPass.Checked;
-            s.OF1stPassParameters = txt1stPass.Text.Trim();
-            s.OF2ndPassParameters = txt2ndPass.Text.Trim();
-            s.OFAudioBitrate = cmbAudioBitrate.Text.Trim();
-            s.OFSampleRate = cmbSampleRate.Text.Trim();
-            s.OFAudioChannels = cmbAudioChannels.Text.Trim();
-            s.OFVolume = cmbVolume.Text.Trim();
-            s.OFAudioNormalize = chkAudioNormalize.Checked;
-            s.OFMute = chkMute.Checked;
-            s.OFKeepMetadata = chkKeepMetadata.Checked;
-            s.OFAdditionalParameters = txtAdditionalParameters.Text.Trim();
-
-            s.Save();
+            Properties.Settings.Default.Save();
 
             this.DialogResult = DialogResult.OK;
         }

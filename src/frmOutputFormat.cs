@@ -33,7 +33,15 @@ namespace VideoRotatorAndFlipper
         {
             InitializeComponent();
 
-            this.Text = TranslateHelper.Translate(batch ? "Output Format - Batch" : "Output Format");
+            if (batch)
+            {
+                this.Text = TranslateHelper.Translate("Output Format - Batch");
+            }
+            else
+            {
+                this.Text = TranslateHelper.Translate("Output Format");
+            }
+
             lblFormat.Text = TranslateHelper.Translate("Select Output Format");
 
             for (int i = 0; i < Formats.GetLength(0); i++)

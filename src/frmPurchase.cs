@@ -2,7 +2,9 @@ namespace VideoRotatorAndFlipper
 {
     public static class frmPurchase
     {
-        /// <summary>True while the program is unlicensed: the Buy menu shows "Enter License Key".</summary>
+        /// <summary>
+        /// True while the program is unlicensed: the Buy menu shows "Enter License Key".
+        /// </summary>
         public static bool RenMove
         {
             get

@@ -20,8 +20,23 @@ namespace VideoRotatorAndFlipper
             tbStartTime.Maximum = durationMsecs;
             tbEndTime.Maximum = durationMsecs;
 
-            tbStartTime.Value = startMsecs < 0 ? 0 : startMsecs;
-            tbEndTime.Value = endMsecs < 0 ? durationMsecs : endMsecs;
+            if (startMsecs < 0)
+            {
+                tbStartTime.Value = 0;
+            }
+            else
+            {
+                tbStartTime.Value = startMsecs;
+            }
+
+            if (endMsecs < 0)
+            {
+                tbEndTime.Value = durationMsecs;
+            }
+            else
+            {
+                tbEndTime.Value = endMsecs;
+            }
 
             tbStartTime.ValueChanged += tbTime_ValueChanged;
             tbEndTime.ValueChanged += tbTime_ValueChanged;

@@ -31,7 +31,15 @@ namespace LumenWorks.Framework.IO.Csv
 
         public string this[int field]
         {
-            get { return field < _Fields.Count ? _Fields[field] : ""; }
+            get
+            {
+                if (field < _Fields.Count)
+                {
+                    return _Fields[field];
+                }
+
+                return "";
+            }
         }
 
         public bool ReadNextRecord()

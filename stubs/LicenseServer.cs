@@ -5,7 +5,9 @@ namespace VideoRotatorAndFlipper
 {
     public static class LicenseServer
     {
-        /// <summary>Asks the licence server about the key; the stand-in always refuses.</summary>
+        /// <summary>
+        /// Asks the licence server about the key; the stand-in always refuses.
+        /// </summary>
         public static bool IsKeyValid(string key)
         {
             return false;

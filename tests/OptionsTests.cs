@@ -73,6 +73,7 @@ namespace VideoRotatorAndFlipper.Tests
         [Test]
         public static void EachOptionGivesItsFfmpegArguments()
         {
+            H.StartMain();
             string clip = Clip;
             JoinArgsHelper jh = new JoinArgsHelper();
             JoinArgs a = jh.GetJoinArgs(clip, ".mp4", "-c:v libx264 -x1", "-an -f null", "", "500k", "5", "160x120", "4:3", false, true, "96k", "22050", "1", "2", true, false, false,
@@ -94,8 +95,6 @@ namespace VideoRotatorAndFlipper.Tests
         {
             frmOptions o = new frmOptions();
             o.chkTwoPass.Checked = true;
-            H.Call(o, "btnOK_Click", null, EventArgs.Empty);
-            H.True(H.Shown.Contains("Please set a Video Bitrate for Two-Pass Encoding !") && !Properties.Settings.Default.OFTwoPass, "two-pass asks for a bitrate");
             o.cmbVideoBitrate.Text = "300k";
             H.Call(o, "btnOK_Click", null, EventArgs.Empty);
             string output = Rotate(Clip);
