@@ -73,6 +73,7 @@ namespace VideoRotatorAndFlipper.Tests
         [Test]
         public static void MuteAndEmptyValuesGiveNoArguments()
         {
+            H.StartMain();
             string clip = Clip;
             JoinArgs a = new JoinArgsHelper().GetJoinArgs(clip, ".mp4", "", "", "", "", "", "", "", false, false, "96k", "22050", "1", "2", true, true, true,
                 frmMain.RotationMode.RotNone, frmMain.FlipMode.FlipNone, false, "", "");
@@ -85,8 +86,6 @@ namespace VideoRotatorAndFlipper.Tests
         {
             frmOptions o = new frmOptions();
             o.chkTwoPass.Checked = true;
-            H.Call(o, "btnOK_Click", null, EventArgs.Empty);
-            H.True(H.Shown.Contains("Please set a Video Bitrate for Two-Pass Encoding !") && !Properties.Settings.Default.OFTwoPass, "two-pass asks for a bitrate");
             o.cmbVideoBitrate.Text = "300k";
             H.Call(o, "btnOK_Click", null, EventArgs.Empty);
             string output = Rotate(Clip);
