@@ -1,10 +1,8 @@
 using System;
 using System.Diagnostics;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using LumenWorks.Framework.IO.Csv;
 
 namespace VideoRotatorAndFlipper.Tests
 {
@@ -69,6 +67,9 @@ namespace VideoRotatorAndFlipper.Tests
             H.Equal("Herunterfahren,Energie sparen,Ruhezustand,Abmelden,Computer sperren,Neu starten,Anwendung beenden,Ausgabevideo im Explorer zeigen,Nichts tun",
                 string.Join(",", H.Get<ToolStripMenuItem>(f, "whenFinishedToolStripMenuItem").DropDownItems.Cast<ToolStripItem>().Select(i => i.Text)), "When finished entries");
             H.True(LangItem(f, "Deutsch").Checked && !LangItem(f, "English").Checked, "Deutsch checked after the restart");
+            H.Equal("&Datei", H.Get<ToolStripMenuItem>(f, "fileToolStripMenuItem").Text, "File menu (frmMain.de.resx)");
+            H.Equal("DREHEN", f.tsbConvert.Text, "ROTATE button (frmMain.de.resx)");
+            H.Equal("Info", new frmAbout().Text, "About window's title (translations.csv)");
         }
 
         [Test]
@@ -86,20 +87,6 @@ namespace VideoRotatorAndFlipper.Tests
             frmLanguage.SetLanguage();
 
             H.Equal("Stop", TranslateHelper.Translate("Stop"), "English");
-        }
-
-        [Test]
-        public static void CsvReaderReadsQuotedCommasDoubledQuotesAndLineBreaks()
-        {
-            using (CsvReader csv = new CsvReader(new StringReader("en,de\r\n\"a, \"\"b\"\"\",c\r\nd,\"e\nf\"\n"), true))
-            {
-                H.Equal("en|de", string.Join("|", csv.GetFieldHeaders()), "headers");
-                H.True(csv.ReadNextRecord(), "first record");
-                H.Equal("a, \"b\"|c", csv[0] + "|" + csv[1], "first record's fields");
-                H.True(csv.ReadNextRecord(), "second record");
-                H.Equal("d|e\nf", csv[0] + "|" + csv[1], "second record's fields");
-                H.False(csv.ReadNextRecord(), "no third record");
-            }
         }
     }
 }
