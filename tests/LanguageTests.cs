@@ -1,7 +1,5 @@
 using System;
-using System.Diagnostics;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 
 namespace VideoRotatorAndFlipper.Tests
@@ -15,13 +13,13 @@ namespace VideoRotatorAndFlipper.Tests
 
         /// <summary>
         /// Choosing a language ends the program (Application.Exit), so the choice runs in a child
-        /// test process (this same test, told so by VRF_LANGUAGE_CHILD); this process then starts
+        /// test process (this same test, told so by VRF_CHILD); this process then starts
         /// again as the program does and finds German.
         /// </summary>
         [Test]
         public static void ChoosingGermanAsksForARestartEndsAndTheNextStartIsGerman()
         {
-            if (Environment.GetEnvironmentVariable("VRF_LANGUAGE_CHILD") == "1")
+            if (Environment.GetEnvironmentVariable("VRF_CHILD") == "1")
             {
                 // The program's own start and run loop; a timer chooses German once it runs.
                 Timer t = new Timer();
@@ -41,24 +39,9 @@ namespace VideoRotatorAndFlipper.Tests
             H.True(LangItem(f, "English").Checked && !LangItem(f, "Deutsch").Checked, "English checked at first");
             H.Teardown();
 
-            ProcessStartInfo psi = new ProcessStartInfo("mono", "\"" + Assembly.GetEntryAssembly().Location + "\" LanguageTests.ChoosingGerman");
-            psi.UseShellExecute = false;
-            psi.RedirectStandardOutput = true;
-            psi.EnvironmentVariables["VRF_LANGUAGE_CHILD"] = "1";
-
-            using (Process p = Process.Start(psi))
-            {
-                System.Threading.Tasks.Task<string> output = p.StandardOutput.ReadToEndAsync();
-                bool ended = p.WaitForExit(30000);
-
-                if (!ended)
-                {
-                    p.Kill();
-                }
-
-                H.True(ended, "the program ended after the choice");
-                H.True(output.Result.Contains("SHOWN Bitte starten Sie die Anwendung neu !"), "restart message in German: " + output.Result);
-            }
+            string output;
+            H.True(H.Child("LanguageTests.ChoosingGerman", out output), "the program ended after the choice");
+            H.True(output.Contains("SHOWN Bitte starten Sie die Anwendung neu !"), "restart message in German: " + output);
 
             Properties.Settings.Default.Reload();
             f = H.StartMain();
