@@ -159,11 +159,6 @@ namespace VideoRotatorAndFlipper
         /// </summary>
         public static string GetNormalizeArgs(string normalizeArgs2, string ffmpegOutput)
         {
-            if (ffmpegOutput == null)
-            {
-                ffmpegOutput = "";
-            }
-
             Match m = Regex.Match(ffmpegOutput, @"max_volume:\s*(-?[0-9.]+) dB");
 
             if (!m.Success)
