@@ -41,12 +41,6 @@ namespace VideoRotatorAndFlipper.Tests
             return f;
         }
 
-        private static string Args(frmMain.RotationMode rotation, frmMain.FlipMode flip, string input, bool timeset)
-        {
-            return new JoinArgsHelper().GetJoinArgs(input, ".mp4", "-c:v libx264", "", "", "", "", "", "", false, false, "", "", "", "", false, false, false,
-                rotation, flip, timeset, "00:00:01.000", "00:00:04.000").Args;
-        }
-
         [Test]
         public static void RotateRight90ToMp4BesideTheInputAfterACancel()
         {
@@ -77,17 +71,15 @@ namespace VideoRotatorAndFlipper.Tests
             frmMain f = H.StartMain();
             var R = frmMain.RotationMode.RotNone;
 
-            H.False(Args(R, frmMain.FlipMode.FlipNone, clip, false).Contains("-ss"), "no trim");
-            H.True(Args(R, frmMain.FlipMode.FlipNone, clip, true).Contains(" -ss 00:00:01.000 -to 00:00:04.000 "), "trim");
-
             JoinArgsHelper j = new JoinArgsHelper();
             JoinArgs a = j.GetJoinArgs(clip, ".mkv", "", "", "", "", "", "", "", false, false, "", "", "", "", false, false, false, R, frmMain.FlipMode.FlipNone, true, "00:00:01.000", "00:00:04.000");
-            H.Equal(Path.Combine(H.Folder, "rot6_rotated.mkv"), a.JoinFile, "beside the input");
+            H.True(a.Args.Contains(" -ss 00:00:01.000 -to 00:00:04.000 "), "trim");
             H.Equal(3000, a.DurationMsecs, "trimmed length");
 
             f.ExplicitOutputFilepath = "/tmp/vrf-out/x.avi";
             a = j.GetJoinArgs(clip, ".mkv", "", "", "", "", "", "", "", false, false, "", "", "", "", false, false, false, R, frmMain.FlipMode.FlipNone, false, "", "");
             H.Equal("/tmp/vrf-out/x.mkv", a.JoinFile, "explicit output, extension of the format");
+            H.False(a.Args.Contains("-ss"), "no trim");
             H.Equal(6000, a.DurationMsecs, "whole length");
 
             f.ExplicitOutputFilepath = clip;
