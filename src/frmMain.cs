@@ -207,8 +207,6 @@ namespace VideoRotatorAndFlipper
                 }
                 else
                 {
-                    Module.ShowMessage(CurrentRotationMode.ToString());
-
                     ToolStripButton tsb = null;
 
                     if (CurrentRotationMode == RotationMode.RotNone)
@@ -955,6 +953,8 @@ namespace VideoRotatorAndFlipper
                 SizeF size = e.Graphics.MeasureString(TranslateHelper.Translate("Drag and Drop one or more Videos Here !"), font);
 
                 e.Graphics.DrawString(TranslateHelper.Translate("Drag and Drop one or more Videos Here !"), font, Brushes.Black, new PointF(this.Width / 2 - (int)(size.Width / 2), this.Height / 2 - size.Height / 2));
+
+                font.Dispose();
             }
         }
 
