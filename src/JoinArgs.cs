@@ -21,9 +21,6 @@ namespace VideoRotatorAndFlipper
         public string JoinFileWithNoFilter = "";
         public string JoinArgsWithNoFilter = "";
 
-        public List<string> ResizeFadeOutputArgs = new List<string>();
         public List<string> ResizeOutputFilepaths = new List<string>();
-
-        public OutputFormatResult OutputFormatResult = null;
     }
 }

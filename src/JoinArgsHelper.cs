@@ -21,17 +21,13 @@ namespace VideoRotatorAndFlipper
         /// </summary>
         public JoinArgs GetJoinArgs(string inputfile, OutputFormatResult outputFormatResult, frmMain.RotationMode rotation, frmMain.FlipMode flip, bool timeset, string fromstr, string tostr)
         {
-            JoinArgs jargs = GetJoinArgs(inputfile, "." + outputFormatResult.extension, outputFormatResult.ffmpegParameters + " " + outputFormatResult.additionalArgs,
+            return GetJoinArgs(inputfile, "." + outputFormatResult.extension, outputFormatResult.ffmpegParameters + " " + outputFormatResult.additionalArgs,
                 Properties.Settings.Default.OF1stPassParameters, Properties.Settings.Default.OF2ndPassParameters, Properties.Settings.Default.OFVideoBitrate,
                 Properties.Settings.Default.OFFrameRate, Properties.Settings.Default.OFVideoSize, Properties.Settings.Default.OFAspectRatio,
                 Properties.Settings.Default.OFTwoPass, Properties.Settings.Default.OFDeinterlace, Properties.Settings.Default.OFAudioBitrate,
                 Properties.Settings.Default.OFSampleRate, Properties.Settings.Default.OFAudioChannels, Properties.Settings.Default.OFVolume,
                 Properties.Settings.Default.OFAudioNormalize, Properties.Settings.Default.OFMute, Properties.Settings.Default.OFKeepMetadata,
                 rotation, flip, timeset, fromstr, tostr, true);
-
-            jargs.OutputFormatResult = outputFormatResult;
-
-            return jargs;
         }
 
         public JoinArgs GetJoinArgs(string inputfile, string extension, string ffmpegparameters, string firstPassParameters, string secondPassParameters, string videoBitrate,
@@ -51,9 +47,6 @@ namespace VideoRotatorAndFlipper
             JoinArgs jargs = new JoinArgs();
 
             jargs.InputVideoFiles.Add(inputfile);
-            jargs.OutputFormatResult = new OutputFormatResult();
-            jargs.OutputFormatResult.extension = extension.TrimStart('.');
-            jargs.OutputFormatResult.ffmpegParameters = ffmpegparameters;
 
             string outputfile = GetOutputFilepath(inputfile, extension, batch);
 

@@ -1044,8 +1044,6 @@ namespace VideoRotatorAndFlipper
 
             ToolStripButton tsb = (ToolStripButton)sender;
 
-            Color backcolor = tsb.BackColor;
-
             btnRot180.BackColor = Color.Transparent;
             btnRotLeft90.BackColor = Color.Transparent;
             btnRotRight90.BackColor = Color.Transparent;
@@ -1215,8 +1213,6 @@ namespace VideoRotatorAndFlipper
         private void btnFlip_Click(System.Object sender, System.EventArgs e)
         {
             ToolStripButton tsb = (ToolStripButton)sender;
-
-            Color backcolor = tsb.BackColor;
 
             btnFlipHorizontally.BackColor = Color.Transparent;
             btnFlipVertically.BackColor = Color.Transparent;
@@ -1516,8 +1512,8 @@ namespace VideoRotatorAndFlipper
                 {
                     frmProgress.Instance.progressBar1.Value = progressValue;
 
-                    decimal val1 = (decimal)frmProgress.Instance.progressBar1.Value;
-                    decimal val2 = (decimal)frmProgress.Instance.progressBar1.Maximum;
+                    decimal val1 = frmProgress.Instance.progressBar1.Value;
+                    decimal val2 = frmProgress.Instance.progressBar1.Maximum;
 
                     // For example, 30000 out of 120000 gives 25%.
                     decimal val3 = (val1 / val2) * 100;
@@ -1534,8 +1530,8 @@ namespace VideoRotatorAndFlipper
                     {
                         frmProgress.Instance.pbarTotal.Value = newTotalProgress;
 
-                        decimal val21 = (decimal)frmProgress.Instance.pbarTotal.Value;
-                        decimal val22 = (decimal)frmProgress.Instance.pbarTotal.Maximum;
+                        decimal val21 = frmProgress.Instance.pbarTotal.Value;
+                        decimal val22 = frmProgress.Instance.pbarTotal.Maximum;
 
                         decimal val23 = (val21 / val22) * 100;
 
@@ -1799,9 +1795,6 @@ namespace VideoRotatorAndFlipper
                         Console.WriteLine("=====================");
                         Console.WriteLine(jargs.Args);
 
-                        string args = "";
-                        args += jargs.Args + ffmpegparameters + "\"" + jargs.JoinFile + "\"";
-
                         // FirstOutputFile is what "Explore Output Video" selects and what the
                         // success and error messages check for. Any existing file at that path is
                         // deleted before encoding starts.
@@ -1813,8 +1806,6 @@ namespace VideoRotatorAndFlipper
                         }
 
                         timJoinVideos.Enabled = true;
-
-                        decimal progressValue = 0;
 
                         EnableDisableForm(false);
 
@@ -1976,7 +1967,6 @@ namespace VideoRotatorAndFlipper
                                 }
 
                                 p2.Dispose();
-                                p2 = null;
                             }
 
                             if (VideoRotatorAndFlipper.Properties.Settings.Default.KeepCreationDate)
@@ -2089,9 +2079,6 @@ namespace VideoRotatorAndFlipper
         {
             try
             {
-                string extension = ".mp4";
-                string ffmpegparameters = " ";
-
                 JoinArgs jargs = null;
 
                 string expfile = "";
@@ -2139,8 +2126,6 @@ namespace VideoRotatorAndFlipper
                     ConversionStopped = false;
                     ConversionStarted = true;
                     timJoinVideos.Enabled = true;
-
-                    decimal progressValue = 0;
 
                     frmProgress frmProgress = new frmProgress(true);
 
@@ -2198,9 +2183,6 @@ namespace VideoRotatorAndFlipper
                             frmProgress.progressBar1.Maximum = jargs.DurationMsecs;
                             frmProgress.progressBar1.Value = 0;
 
-                            extension = "." + jargs.OutputFormatResult.extension;
-                            ffmpegparameters = jargs.OutputFormatResult.ffmpegParameters + " " + jargs.OutputFormatResult.additionalArgs;
-
                             // A skipped job still moves the total bar past its duration. Because
                             // continue runs the finally block, the job is still recorded as a
                             // BatchResult.
@@ -2224,16 +2206,6 @@ namespace VideoRotatorAndFlipper
                                     continue;
                                 }
                             }
-
-                            string resizefadecmd = "";
-
-                            for (int l = 0; l < jargs.ResizeFadeOutputArgs.Count; l++)
-                            {
-                                resizefadecmd += jargs.ResizeFadeOutputArgs[l] + "\r\n";
-                            }
-
-                            string args = "";
-                            args += jargs.Args + ffmpegparameters + "\"" + jargs.JoinFile + "\"";
 
                             FirstOutputFile = jargs.JoinFile;
 
@@ -2367,7 +2339,6 @@ namespace VideoRotatorAndFlipper
                                     }
 
                                     p2.Dispose();
-                                    p2 = null;
                                 }
 
                                 if (VideoRotatorAndFlipper.Properties.Settings.Default.KeepCreationDate)
@@ -2621,8 +2592,6 @@ namespace VideoRotatorAndFlipper
         private void timJoinVideos_Tick(System.Object sender, System.EventArgs e)
         {
             ConversionProgressTime += 1;
-
-            TimeSpan ts = new TimeSpan(0, 0, ConversionProgressTime);
         }
 
         /// <summary>
