@@ -58,7 +58,7 @@ namespace VideoRotatorAndFlipper
         /// This counts the progress reported by ffmpeg, in tenths of a second. It is reset to 0
         /// when each job starts.
         /// </summary>
-        public int CompletedSecs = -1;
+        public int CompletedTenths = -1;
 
         System.ComponentModel.BackgroundWorker bwConvert = new System.ComponentModel.BackgroundWorker();
 
@@ -109,10 +109,10 @@ namespace VideoRotatorAndFlipper
         public string LastFFMpegOutput = "";
        
        /// <summary>
-       /// This is a snapshot of CompletedSecs taken when each ffmpeg run starts. Progress from the
-       /// run is added to it.
+       /// This is a snapshot of CompletedTenths taken when each ffmpeg run starts. Progress from
+       /// the run is added to it.
        /// </summary>
-       int beforeCompletedSecs = 0;
+       int beforeCompletedTenths = 0;
 
         bool time_str_found = false;
 
@@ -265,12 +265,12 @@ namespace VideoRotatorAndFlipper
             Filepath = dr["inputfile"].ToString();
             tlblFile.Text = Filepath;
 
-            FFMPEGInfo FFMpeg = ((FFMPEGInfo)dr["info"]);
+            FFMPEGInfo info = ((FFMPEGInfo)dr["info"]);
 
             // After tsbTime_Click, this column holds the trimmed length rather than the file
             // length, so the sliders below follow the trimmed range.
             DurationMsecs = (int)dr["durationmsecs"];
-            DurationStr = FFMpeg.DurationStr;
+            DurationStr = info.DurationStr;
 
             StartTime = (int)dr["fromtimemsecs"];
 
@@ -280,9 +280,9 @@ namespace VideoRotatorAndFlipper
 
             // A row counts as trimmed when its start is not 0 or its end is not the file's full
             // length.
-            TimeWasSet = (StartTime != 0 || EndTime != FFMpeg.DurationMsecs);
+            TimeWasSet = (StartTime != 0 || EndTime != info.DurationMsecs);
 
-            VideoThumbnail Thumbnail = new VideoThumbnail(Filepath, FFMpeg.DurationMsecs, picOriginal.Width, picOriginal.Height);
+            VideoThumbnail Thumbnail = new VideoThumbnail(Filepath, info.DurationMsecs, picOriginal.Width, picOriginal.Height);
 
             picOriginal.Image = Thumbnail.ThumbnailImage;
 
@@ -404,10 +404,10 @@ namespace VideoRotatorAndFlipper
 
             tlblFile.Text = filepath;
 
-            FFMPEGInfo FFMpeg = new FFMPEGInfo(filepath);
+            FFMPEGInfo info = new FFMPEGInfo(filepath);
 
-            DurationMsecs = FFMpeg.DurationMsecs;
-            DurationStr = FFMpeg.DurationStr;
+            DurationMsecs = info.DurationMsecs;
+            DurationStr = info.DurationStr;
 
             TimeWasSet = false;
             StartTime = 0;
@@ -415,7 +415,7 @@ namespace VideoRotatorAndFlipper
 
             Duration = DurationMsecs;
 
-            VideoThumbnail Thumbnail = new VideoThumbnail(filepath, FFMpeg.DurationMsecs, picOriginal.Width, picOriginal.Height);
+            VideoThumbnail Thumbnail = new VideoThumbnail(filepath, info.DurationMsecs, picOriginal.Width, picOriginal.Height);
 
             picOriginal.Image = Thumbnail.ThumbnailImage;
 
@@ -524,7 +524,7 @@ namespace VideoRotatorAndFlipper
             dr["fromtimemsecs"] = 0;
             dr["totimemsecs"] = DurationMsecs;
 
-            dr["info"] = FFMpeg;
+            dr["info"] = info;
             dr["durationmsecs"] = DurationMsecs;
 
             dt.Rows.Add(dr);
@@ -1556,7 +1556,7 @@ namespace VideoRotatorAndFlipper
         {
             LastFFMpegOutput = "";
 
-            beforeCompletedSecs = CompletedSecs;
+            beforeCompletedTenths = CompletedTenths;
             time_str_found = false;
             last_line = "";
 
@@ -1716,7 +1716,7 @@ namespace VideoRotatorAndFlipper
                         ConversionStopped = false;
                         ConversionStarted = true;
                         errstr = "";
-                        CompletedSecs = 0;
+                        CompletedTenths = 0;
 
                         if (Instance.Filepath == string.Empty)
                         {
@@ -2175,7 +2175,7 @@ namespace VideoRotatorAndFlipper
                             // base to move the total bar.
                             frmProgress.PreviousTotalProgress = frmProgress.pbarTotal.Value;
 
-                            CompletedSecs = 0;
+                            CompletedTenths = 0;
                             errstr = "";
 
                             jargs = lstj[k];
@@ -2682,17 +2682,17 @@ namespace VideoRotatorAndFlipper
 
                     // Only the first digit after the point is read, so the value is in tenths of a
                     // second. For 00:01:23.45 this gives 83 * 10 + 4 = 834.
-                    int completedCent = int.Parse(timestr.Substring(9, 1));
+                    int completedTenth = int.Parse(timestr.Substring(9, 1));
 
-                    int totalCentisecs = (completedsecs * 10 + completedCent);
+                    int totalTenths = (completedsecs * 10 + completedTenth);
 
-                    // beforeCompletedSecs is the count reached when this ffmpeg run started. Each
+                    // beforeCompletedTenths is the count reached when this ffmpeg run started. Each
                     // later pass therefore adds to the earlier total: 834 followed by a pass now
                     // at 100 reports 934. The bars count milliseconds, so 100 times the tenths
                     // is reported.
-                    CompletedSecs = beforeCompletedSecs + totalCentisecs;
+                    CompletedTenths = beforeCompletedTenths + totalTenths;
 
-                    bwConvert.ReportProgress(0, CompletedSecs * 100);
+                    bwConvert.ReportProgress(0, CompletedTenths * 100);
                 }
                 catch
                 {
